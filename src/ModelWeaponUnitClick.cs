@@ -1,0 +1,49 @@
+using System.Numerics;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// This is mouse click, bitch
+/// </summary>
+public class ModelWeaponUnitClick : ModelWeapon
+{
+    public ModelWeaponUnitClick(string id, BigInteger cost, BigInteger baseCost, BigInteger basePower, int count, string itemName, string desc, ModelSkill[] skillsList)
+    {
+        // initial cost
+        Cost = cost;
+
+        //cost inceases after it purchase
+        BaseCost = cost;
+
+        //skill power
+        BasePower = basePower;
+        Name = itemName;
+
+        Lvl = count;
+        this.id = id;
+        Description = desc;
+        Power = new BigInteger();
+
+        foreach (ModelSkill item in skillsList)
+        {
+            item.Weapon = this;
+            item.RewardValue.WeaponToUpgrade = this;
+            // Mathf.Pow's float result is cast to int, so the multiplier is 1 until 1.05^level
+            // reaches 2, near level 15. The field baseCost here is still the default 10, not the
+            // constructor's.
+            item.Price = baseCost * (int)Mathf.Pow(1.05f, item.LevelToActive);
+            Skills.Add(item);
+        }
+        // Load runs after the defaults, so saved level, cost and power replace them.
+        Load();
+        // The slot is created after Load so it shows the saved values.
+        WiewHeros.instance.CreateSlot(this);
+    }
+
+    protected override void AddId()
+    {
+        base.AddId();
+        allIds += name + System.Environment.NewLine;
+        allIds += description + System.Environment.NewLine;
+    }
+}

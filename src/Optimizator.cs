@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class Optimizator : MonoBehaviour
+{
+	public string filterByName;
+
+	private void Start()
+	{
+	}
+
+	public void Disable()
+	{
+	}
+}
