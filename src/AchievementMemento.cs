@@ -1,4 +1,3 @@
-using I2.SimpleJSON;
 using System.Numerics;
 using UnityEngine;
 

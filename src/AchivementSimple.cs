@@ -132,7 +132,7 @@ public class AchivementSimple : Model
         BigInteger amount = new BigInteger();
         // Each type reads a different User counter; a type not listed yields zero and never
         // completes unless seekingAmount is zero or less.
-        if (type == AchievementType.Stages)
+        if (type == AchievementType.BeatZone)
         {
             amount = BigInt.Create(User.instance.MaxZone);
         }

@@ -84,6 +84,10 @@ public static class BigInt {
         return number;
     }
 
+    public static string ToStringWithCommas(this BigInteger b) {
+        return AddCommas(b.ToString());
+    }
+
     public static string Reverse(string s) {
         char[] charArray = s.ToCharArray();
         Array.Reverse(charArray);

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using I2.Loc;
-using UnityEngine.SceneManagement;
 
 /// <summary>
 /// Registers the starting click weapon and all heroes on the user at scene start, and feeds auto

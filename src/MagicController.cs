@@ -8,7 +8,7 @@ using UnityEngine.Events;
 public class MagicController : MonoBehaviour
 {
     public ModelMagic model;
-    private float timer = -1;
+    private double timer = -1;
     public bool timerIsRunning;
 
     public void Init(ModelMagic m) {
@@ -57,7 +57,7 @@ public class MagicController : MonoBehaviour
                 // The placeholder "costvalue" in the localized text is replaced by the price
                 // followed by an inline image tag.
                 text = text.Replace("costvalue", model.unlockPrice + "kartinka=0");
-                text += "\n" + I2.Loc.ScriptLocalization.Get(model.title);
+                text += "\n" + I2.Loc.ScriptLocalization.Get("r/" + model.title);
                 PopUpManager.instance.CreateNewPopUp(false, text, I2.Loc.ScriptLocalization.r.text_yes, OnBuyUnlock, I2.Loc.ScriptLocalization.r.text_no, ShowFreeUnlockInfo, false, HeroImageFactory.instance.GetMagicImage(model.magicType));
             }
         if (model.CurrentState == ModelMagic.States.Charge)

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
 
 /// <summary>
 /// Starts the periodic save and logs whether the money and achievement singletons exist on load.

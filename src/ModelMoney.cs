@@ -7,7 +7,7 @@ using UnityEngine;
 /// </summary>
 public class ModelMoney : Model
 {
-    public BigInteger sumAmount;
+    public BigInteger sumAmount = new BigInteger();
 
     /// <summary>
     /// Serialized for backup

@@ -1,6 +1,5 @@
 using System.Numerics;
 using UnityEngine;
-using UnityEngine.Rendering;
 
 public class ModelMonstor : Model
 {

@@ -85,8 +85,8 @@ public class Monstor : MonoBehaviour {
 
     public virtual void SetDamage(BigInteger demage, Demage demageType)
 	{
-		// Only positive simple damage triggers the hit animation, floating text and sounds.
-		if (demage>0 && demageType==Demage.simple)
+		// Only positive tap damage triggers the hit animation, floating text and sounds.
+		if (demage>0 && demageType==Demage.PC)
 		{
 			needToPlayHitAnimation=true;
             var pos = this.transform.position;

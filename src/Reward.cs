@@ -154,7 +154,7 @@ public class Reward: Model
             }
         }
         // Only the first magic with a matching type is unlocked.
-        if (magicToUnlock != MagicType.Default) {
+        if (magicToUnlock != MagicType.None) {
             foreach (ModelMagic item in MagicList.instance.magics) {
                 if (item.magicType == magicToUnlock) {
                     

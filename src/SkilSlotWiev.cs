@@ -49,7 +49,7 @@ public class SkilSlotWiev : MonoBehaviour
 
         // Skills that unlock magic use the magic icon; others look up by name without the _name
         // suffix.
-        if (modelSkill.RewardValue.MagicToUnlock == MagicType.none)
+        if (modelSkill.RewardValue.MagicToUnlock == MagicType.None)
         {
             skilImage.sprite = ImageFactory.instance.GetSkillImage(modelSkill.Name.Replace("_name", string.Empty));
         }

@@ -13,6 +13,8 @@ public class UsageManager : MonoBehaviour
         public string platform = string.Empty; //! < Unity's platform type
     }
 
+    public string url = "https://usage-backend.example/api/instal?code=YOUR_FUNCTION_KEY";
+
     CommonGameDataRequest data;
 
     public int GameId
@@ -56,7 +58,7 @@ public class UsageManager : MonoBehaviour
     void DoPost(string json)
     {
         // The request body is a byte array, so the WWW below sends it as a POST.
-        string urlFunction = "https://usage-backend.example/api/instal?code=YOUR_FUNCTION_KEY";
+        string urlFunction = url;
 
         string myAccessKey = "myAccessKey";
         string mySecretKey = "mySecretKey";

@@ -15,8 +15,8 @@ public class UserData : Model
     /// </summary>
     public int currentMonstor,currentZone = 1;
     public int totalLevelUps,totalUpgrades,monstersKilled,totalClicks,bosesKills,maxZone,maxMonstor;
-    public BigInteger doubleDPSAmount;
-    public BigInteger doubleDPCAmount;
+    public BigInteger doubleDPSAmount = new BigInteger();
+    public BigInteger doubleDPCAmount = new BigInteger();
     public int autoClickersAmount;
     /// <summary>
     /// Scale fields start at 1 and counters at 0.

@@ -123,7 +123,7 @@ public class WiewLevels : MonoBehaviour {
         // BigInt.GetPersnet.
         float persnetHp = BigInt.GetPersnet(currentZone.monstorsHp, currentZone.currentMonstor.Hp);
         var formatString = string.Empty;
-        if (User.instance.autoDemageType == AutoDemageType.Persnet)
+        if (User.instance.autoDemageType == User.AutoDemageType.PerSecond)
         {
             float frameDemage = 0f;
             // frameDemage is how far that share would drop after one full second of Dps. Scaling

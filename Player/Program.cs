@@ -1,0 +1,167 @@
+// The start: does the engine's part. Loads a scene, runs frames of 1/60 s and turns typed commands into input.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.UI.Extensions;
+
+public static class Program
+{
+    const float FrameTime = 1f / 60f;
+
+    public static int Main(string[] args)
+    {
+        CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+        string scene = args.Length > 0 ? args[0] : "main";
+        EngineLoop.BeginLoad();
+        if (scene == "main") MainScene.Build();
+        else if (scene == "cars") CarsScene.Build();
+        else { Console.WriteLine("Unknown scene: " + scene + " (main or cars)"); return 2; }
+        EngineLoop.EndLoad();
+        Console.WriteLine("Scene loaded: " + scene);
+        EngineLoop.Frame(FrameTime);
+        if (scene == "main") MainScene.AfterFirstFrame();
+
+        string line;
+        while ((line = Console.ReadLine()) != null)
+        {
+            line = line.Trim();
+            if (line.Length == 0 || line.StartsWith("#")) continue;
+            Console.WriteLine("> " + line);
+            if (line == "quit") break;
+            try { Run(line); }
+            catch (Exception e) { Console.WriteLine("Command failed: " + (e.InnerException ?? e).Message); }
+            EngineLoop.Frame(FrameTime);
+        }
+        PlayerPrefs.Save();
+        Console.WriteLine("Quit: PlayerPrefs saved");
+        return 0;
+    }
+
+    static void Run(string line)
+    {
+        string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        string rest = line.Substring(words[0].Length).Trim();
+        switch (words[0])
+        {
+            case "tap":
+                int taps = words.Length > 1 ? int.Parse(words[1]) : 1;
+                for (int i = 0; i < taps; i++)
+                {
+                    Click(MainScene.TouchAreaPath);
+                    EngineLoop.Frame(FrameTime);
+                }
+                break;
+            case "click":
+                Click(rest);
+                break;
+            case "select":
+                int option = int.Parse(words[words.Length - 1]);
+                Find(rest.Substring(0, rest.LastIndexOf(' '))).GetComponent<Dropdown>().value = option;
+                break;
+            case "href":
+                Find(words[1]).GetComponent<TextPic>().onHrefClick.Invoke(words[2]);
+                break;
+            case "wait":
+                int frames = (int)Math.Round(float.Parse(words[1], CultureInfo.InvariantCulture) / FrameTime);
+                for (int i = 0; i < frames; i++) EngineLoop.Frame(FrameTime);
+                break;
+            case "screen":
+                foreach (GameObject root in EngineLoop.Roots()) Print(root, root.name);
+                break;
+            case "menu":
+                Menu(words[1], rest.Substring(words[1].Length).Trim());
+                break;
+            default:
+                Console.WriteLine("Commands: tap [N], click PATH, select PATH N, href PATH NAME, wait SECONDS, screen, menu TYPE LABEL, quit");
+                break;
+        }
+    }
+
+    /// <summary>Presses a button as the event system does: only an active, enabled and interactable one.</summary>
+    static void Click(string path)
+    {
+        GameObject go = Find(path);
+        Button button = go.GetComponent<Button>();
+        if (button == null || !go.activeInHierarchy || !button.enabled || !button.interactable)
+        {
+            Console.WriteLine("Not clickable: " + path);
+            return;
+        }
+        button.onClick.Invoke();
+    }
+
+    /// <summary>Finds an object by its hierarchy path; where names repeat, the last (topmost) active one.</summary>
+    static GameObject Find(string path)
+    {
+        string[] parts = path.Trim('/').Split('/');
+        IEnumerable<GameObject> candidates = EngineLoop.Roots();
+        GameObject found = null;
+        foreach (string part in parts)
+        {
+            List<GameObject> matches = candidates.Where(g => g.name == part).ToList();
+            found = matches.LastOrDefault(g => g.activeInHierarchy) ?? matches.LastOrDefault();
+            if (found == null) throw new Exception("no object at " + path);
+            candidates = Children(found);
+        }
+        return found;
+    }
+
+    static IEnumerable<GameObject> Children(GameObject go)
+    {
+        for (int i = 0; i < go.transform.childCount; i++) yield return go.transform.GetChild(i).gameObject;
+    }
+
+    /// <summary>The stand-in's screen: every active object that shows something.</summary>
+    static void Print(GameObject go, string path)
+    {
+        if (!go.activeSelf) return;
+        List<string> shown = new List<string>();
+        Text text = go.GetComponent<Text>();
+        if (text != null && text.enabled && text.text.Length > 0) shown.Add("\"" + text.text.Replace("\n", "\\n") + "\"");
+        TextMesh mesh = go.GetComponent<TextMesh>();
+        if (mesh != null) shown.Add("\"" + mesh.text + "\"");
+        Slider slider = go.GetComponent<Slider>();
+        if (slider != null) shown.Add("[slider " + slider.value.ToString("0.00", CultureInfo.InvariantCulture) + "]");
+        Button button = go.GetComponent<Button>();
+        if (button != null) shown.Add(button.enabled && button.interactable ? "[button]" : "[button off]");
+        Dropdown dropdown = go.GetComponent<Dropdown>();
+        if (dropdown != null && dropdown.options.Count > 0) shown.Add("[dropdown " + dropdown.value + ": " + string.Join(" | ", dropdown.options.Select(o => o.text)) + "]");
+        if (shown.Count > 0) Console.WriteLine(path + " " + string.Join(" ", shown));
+        foreach (GameObject child in Children(go)) Print(child, path + "/" + child.name);
+    }
+
+    /// <summary>Runs a [ContextMenu] item of the first component of that type (or on the object at that path), as the editor's inspector does.</summary>
+    static void Menu(string typeName, string label)
+    {
+        IEnumerable<GameObject> objects = typeName.Contains("/") ? new[] { Find(typeName) } : AllObjects();
+        foreach (GameObject go in objects)
+            foreach (MonoBehaviour b in go.GetComponents<MonoBehaviour>())
+            {
+                if (b.GetType().Name != typeName && !typeName.Contains("/")) continue;
+                foreach (MethodInfo m in b.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                {
+                    ContextMenu item = m.GetCustomAttribute<ContextMenu>();
+                    if (item != null && item.menuItem == label) { m.Invoke(b, null); return; }
+                }
+                if (typeName.Contains("/")) continue;
+                Console.WriteLine("No menu item '" + label + "' on " + typeName);
+                return;
+            }
+        Console.WriteLine("No component " + typeName + " in the scene");
+    }
+
+    static IEnumerable<GameObject> AllObjects()
+    {
+        Stack<GameObject> stack = new Stack<GameObject>(EngineLoop.Roots().Reverse());
+        while (stack.Count > 0)
+        {
+            GameObject go = stack.Pop();
+            yield return go;
+            foreach (GameObject child in Children(go).Reverse()) stack.Push(child);
+        }
+    }
+}
