@@ -36,6 +36,7 @@ public static class Program
             catch (Exception e) { Console.WriteLine("Command failed: " + (e.InnerException ?? e).Message); }
             EngineLoop.Frame(FrameTime);
         }
+        SettleWeb();
         PlayerPrefs.Save();
         Console.WriteLine("Quit: PlayerPrefs saved");
         return 0;
@@ -68,6 +69,7 @@ public static class Program
             case "wait":
                 int frames = (int)Math.Round(float.Parse(words[1], CultureInfo.InvariantCulture) / FrameTime);
                 for (int i = 0; i < frames; i++) EngineLoop.Frame(FrameTime);
+                SettleWeb();
                 break;
             case "screen":
                 foreach (GameObject root in EngineLoop.Roots()) Print(root, root.name);
@@ -78,6 +80,17 @@ public static class Program
             default:
                 Console.WriteLine("Commands: tap [N], click PATH, select PATH N, href PATH NAME, wait SECONDS, screen, menu TYPE LABEL, quit");
                 break;
+        }
+    }
+
+    /// <summary>Frames run faster than real time: a web request still under way gets real time (up to 15 s) to answer.</summary>
+    static void SettleWeb()
+    {
+        DateTime until = DateTime.Now.AddSeconds(15);
+        while (EngineLoop.WaitingForWeb && DateTime.Now < until)
+        {
+            System.Threading.Thread.Sleep(10);
+            EngineLoop.Frame(FrameTime);
         }
     }
 
@@ -130,6 +143,8 @@ public static class Program
         if (button != null) shown.Add(button.enabled && button.interactable ? "[button]" : "[button off]");
         Dropdown dropdown = go.GetComponent<Dropdown>();
         if (dropdown != null && dropdown.options.Count > 0) shown.Add("[dropdown " + dropdown.value + ": " + string.Join(" | ", dropdown.options.Select(o => o.text)) + "]");
+        Camera camera = go.GetComponent<Camera>();
+        if (camera != null) shown.Add("[camera at " + go.transform.position + " fov " + camera.fieldOfView.ToString("0.0", CultureInfo.InvariantCulture) + "]");
         if (shown.Count > 0) Console.WriteLine(path + " " + string.Join(" ", shown));
         foreach (GameObject child in Children(go)) Print(child, path + "/" + child.name);
     }

@@ -478,6 +478,9 @@ namespace UnityEngine
         /// <summary>While true (the scene is being built), no Awake or OnEnable runs.</summary>
         public static bool Loading;
 
+        /// <summary>True while a coroutine waits for a web request that has not answered yet.</summary>
+        public static bool WaitingForWeb { get { return coroutines.Exists(c => c.waiting is WWW w && !w.isDone); } }
+
         /// <summary>Number of frames run so far.</summary>
         public static int FrameCount;
 

@@ -70,10 +70,14 @@ static class Program
             }
             Console.WriteLine(request.HttpMethod + " " + request.Url.AbsolutePath + " -> " + status + " " + answer);
             byte[] bytes = Encoding.UTF8.GetBytes(answer);
-            context.Response.StatusCode = status;
-            context.Response.ContentType = "application/json";
-            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-            context.Response.Close();
+            try
+            {
+                context.Response.StatusCode = status;
+                context.Response.ContentType = "application/json";
+                context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                context.Response.Close();
+            }
+            catch (HttpListenerException e) { Console.WriteLine("client gone: " + e.Message); }
         }
         Console.WriteLine("usage server stopped");
         return 0;
