@@ -72,7 +72,8 @@ public static class Program
                 SettleWeb();
                 break;
             case "screen":
-                foreach (GameObject root in EngineLoop.Roots()) Print(root, root.name);
+                List<GameObject> roots = EngineLoop.Roots().ToList();
+                foreach (GameObject root in roots) Print(root, Indexed(roots, root));
                 break;
             case "menu":
                 Menu(words[1], rest.Substring(words[1].Length).Trim());
@@ -107,16 +108,21 @@ public static class Program
         button.onClick.Invoke();
     }
 
-    /// <summary>Finds an object by its hierarchy path; where names repeat, the last (topmost) active one.</summary>
+    /// <summary>Finds an object by its hierarchy path; where names repeat, NAME[i] picks the i-th (from 0), else the first.</summary>
     static GameObject Find(string path)
     {
-        string[] parts = path.Trim('/').Split('/');
         IEnumerable<GameObject> candidates = EngineLoop.Roots();
         GameObject found = null;
-        foreach (string part in parts)
+        foreach (string part in path.Trim('/').Split('/'))
         {
-            List<GameObject> matches = candidates.Where(g => g.name == part).ToList();
-            found = matches.LastOrDefault(g => g.activeInHierarchy) ?? matches.LastOrDefault();
+            string name = part;
+            int index = 0;
+            if (part.EndsWith("]") && part.Contains("["))
+            {
+                name = part.Substring(0, part.LastIndexOf('['));
+                index = int.Parse(part.Substring(name.Length + 1, part.Length - name.Length - 2));
+            }
+            found = candidates.Where(g => g.name == name).ElementAtOrDefault(index);
             if (found == null) throw new Exception("no object at " + path);
             candidates = Children(found);
         }
@@ -146,7 +152,15 @@ public static class Program
         Camera camera = go.GetComponent<Camera>();
         if (camera != null) shown.Add("[camera at " + go.transform.position + " fov " + camera.fieldOfView.ToString("0.0", CultureInfo.InvariantCulture) + "]");
         if (shown.Count > 0) Console.WriteLine(path + " " + string.Join(" ", shown));
-        foreach (GameObject child in Children(go)) Print(child, path + "/" + child.name);
+        List<GameObject> children = Children(go).ToList();
+        foreach (GameObject child in children) Print(child, path + "/" + Indexed(children, child));
+    }
+
+    /// <summary>The object's name, with [i] where siblings share it.</summary>
+    static string Indexed(List<GameObject> siblings, GameObject go)
+    {
+        List<GameObject> same = siblings.Where(s => s.name == go.name).ToList();
+        return go.name + (same.Count > 1 ? "[" + same.IndexOf(go) + "]" : string.Empty);
     }
 
     /// <summary>Runs a [ContextMenu] item of the first component of that type (or on the object at that path), as the editor's inspector does.</summary>
