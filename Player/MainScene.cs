@@ -256,6 +256,7 @@ public static class MainScene
         Slider achievementBar = Ui("ProgressBar", achievementSlot.transform, typeof(Slider)).GetComponent<Slider>();
         Button achievementClaim = Btn("ClaimButton", achievementSlot.transform);
         TextPic achievementReward = Label("Reward", achievementClaim.transform);
+        achievementClaim.gameObject.SetActive(false);
 
         GameObject popUp = Prefab("PopUp", typeof(Image), typeof(PopUp));
         FillPopUp(popUp.GetComponent<PopUp>(), true);
@@ -265,6 +266,7 @@ public static class MainScene
         FillPopUp(notification.GetComponent<PopUpAlert>(), false);
 
         GameObject arrow = Prefab("Arrow", typeof(Image));
+        Label("Label", arrow.transform, "tutorial arrow");
         GameObject magicController = EngineLoop.Asset("MagicController", typeof(MagicController));
 
         List<Monstor> monsters = new List<Monstor>();
@@ -298,10 +300,10 @@ public static class MainScene
         // The scripts, made in the order their Awake must run (the script execution order).
         WievElements elements = canvas.gameObject.AddComponent<WievElements>();
         MonstorHealthMover healthMover = health.AddComponent<MonstorHealthMover>();
+        PanelShower panelShower = canvas.gameObject.AddComponent<PanelShower>();
         WiewHeros wiewHeros = heroesPanel.AddComponent<WiewHeros>();
         WiewMagic wiewMagic = magicPanel.AddComponent<WiewMagic>();
         WiewRuby wiewRuby = gemsPanel.AddComponent<WiewRuby>();
-        PanelShower panelShower = canvas.gameObject.AddComponent<PanelShower>();
         PopUpManager popUpManager = popUps.AddComponent<PopUpManager>();
         ImageFactory imageFactory = Go("ImageFactory", managers).AddComponent<ImageFactory>();
         HeroImageFactory heroImageFactory = Go("HeroImageFactory", managers).AddComponent<HeroImageFactory>();
@@ -322,7 +324,7 @@ public static class MainScene
         Go("MonsterController", managers).AddComponent<MonsterController>();
         Go("HeroManagerController", managers).AddComponent<HeroManagerController>();
         Go("Main", managers).AddComponent<Main>();
-        Go("DataPrefs", managers).AddComponent<DataPrefs>();
+        DataPrefs dataPrefs = Go("DataPrefs", managers).AddComponent<DataPrefs>();
         DropOutManager dropOut = Go("DropOutManager", managers).AddComponent<DropOutManager>();
         SkilWiev skilWiev = skillsPanel.AddComponent<SkilWiev>();
         AchivementsWiev achivementsWiev = achievementsPanel.AddComponent<AchivementsWiev>();
@@ -553,6 +555,7 @@ public static class MainScene
         string usageUrl = Environment.GetEnvironmentVariable("USAGE_URL");
         if (!string.IsNullOrEmpty(usageUrl)) usage.url = usageUrl;
 
+        dataPrefs.estring = "1.13E+04";
         setEnglish._Language = "English";
         setRussian._Language = "Russian";
 

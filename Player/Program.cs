@@ -149,6 +149,8 @@ public static class Program
         if (button != null) shown.Add(button.enabled && button.interactable ? "[button]" : "[button off]");
         Dropdown dropdown = go.GetComponent<Dropdown>();
         if (dropdown != null && dropdown.options.Count > 0) shown.Add("[dropdown " + dropdown.value + ": " + string.Join(" | ", dropdown.options.Select(o => o.text)) + "]");
+        ParticleSystem particles = go.GetComponent<ParticleSystem>();
+        if (particles != null) shown.Add(particles.isPlaying && particles.enableEmission ? "[particles playing]" : "[particles]");
         Camera camera = go.GetComponent<Camera>();
         if (camera != null) shown.Add("[camera at " + go.transform.position + " fov " + camera.fieldOfView.ToString("0.0", CultureInfo.InvariantCulture) + "]");
         if (shown.Count > 0) Console.WriteLine(path + " " + string.Join(" ", shown));

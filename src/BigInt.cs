@@ -26,17 +26,15 @@ public static class BigInt {
         string bigger = biggerValuer.ToString();
         string lower = lowerValue.ToString();
 
-        int dif = bigger.Length - lower.Length;
-
         if (bigger.Length > 7) {
             int length = bigger.Length - 7;
             bigger = bigger.Remove(bigger.Length - length);
 
-            if (lower.Length - length - dif < 0) {
+            if (lower.Length - length < 0) {
                 lower = "0";
             }
             else {
-                lower = lower.Remove(lower.Length - length - dif);
+                lower = lower.Remove(lower.Length - length);
             }
         }
 
@@ -51,17 +49,15 @@ public static class BigInt {
         string bigger = startHp.ToString();
         string lower = hp.ToString();
 
-        int dif = bigger.Length - lower.Length;
-
         if (bigger.Length > 7) {
             int length = bigger.Length - 7;
             bigger = bigger.Remove(bigger.Length - length);
 
-            if (lower.Length - length - dif < 0) {
+            if (lower.Length - length < 0) {
                 lower = "0";
             }
             else {
-                lower = lower.Remove(lower.Length - length - dif);
+                lower = lower.Remove(lower.Length - length);
             }
         }
 

@@ -313,6 +313,7 @@ public class ModelSkill : Model
         // Counts skill purchases, which feed the UpgradesWeapon achievement.
         User.instance.TotalUpgrades++;
         reward.Payout();
+        User.instance.UpdateDpsDpcPurchases();
         IsBought = true;
         User.instance.OnValueUpdate();
         // Save keeps isBought, so a restart does not allow a second purchase.

@@ -165,7 +165,6 @@ public abstract class ModelWeapon : Model
             // Power grows by the same basePower on every level, so power = basePower * level
             // bought here.
             Power += basePower;
-            User.instance.OnValueUpdate();
             // The first purchase (level 1) does not count as a level-up.
             if (Lvl > 1)
             {
@@ -178,6 +177,7 @@ public abstract class ModelWeapon : Model
             PopUpManager.instance.CreateNewAlert(upgradeOrBought);
 
             User.instance.UpdateDpsDpcPurchases();
+            User.instance.OnValueUpdate();
 
             // Saved only on success, after cost, level and power have all changed.
             Save();

@@ -207,7 +207,7 @@ namespace UnityEngine
         public bool isActiveAndEnabled { get { return m_Enabled && m_GameObject.activeInHierarchy; } }
     }
 
-    public sealed class Coroutine { internal IEnumerator routine; internal MonoBehaviour owner; internal object waiting; internal float resumeAt; }
+    public sealed class Coroutine { internal IEnumerator routine; internal MonoBehaviour owner; internal object waiting; internal float resumeAt; internal int frame; }
 
     public class MonoBehaviour : Behaviour
     {
@@ -577,7 +577,7 @@ namespace UnityEngine
             {
                 if (!coroutines.Contains(c)) continue;
                 if (c.owner.destroyed || !c.owner.gameObject.activeInHierarchy) { coroutines.Remove(c); continue; }
-                if (c.waiting is WaitForSeconds && Time.time < c.resumeAt) continue;
+                if (c.frame == FrameCount || (c.waiting is WaitForSeconds && Time.time < c.resumeAt)) continue;
                 if (c.waiting is WWW w && !w.isDone) continue;
                 if (!Step(c)) coroutines.Remove(c);
             }
@@ -590,6 +590,7 @@ namespace UnityEngine
             try { more = c.routine.MoveNext(); }
             catch (Exception e) { LogException(e); return false; }
             if (!more) return false;
+            c.frame = FrameCount;
             c.waiting = c.routine.Current;
             if (c.waiting is WaitForSeconds wait) c.resumeAt = Time.time + wait.seconds;
             return true;
