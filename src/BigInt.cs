@@ -30,7 +30,7 @@ public static class BigInt {
             int length = bigger.Length - 7;
             bigger = bigger.Remove(bigger.Length - length);
 
-            if (lower.Length - length < 0) {
+            if (lower.Length - length <= 0) {
                 lower = "0";
             }
             else {
@@ -53,7 +53,7 @@ public static class BigInt {
             int length = bigger.Length - 7;
             bigger = bigger.Remove(bigger.Length - length);
 
-            if (lower.Length - length < 0) {
+            if (lower.Length - length <= 0) {
                 lower = "0";
             }
             else {

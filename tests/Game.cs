@@ -1,5 +1,6 @@
 // Runs the Player as a user would: typed commands on standard input, a fresh data folder, the printed output back.
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Text.Json;
@@ -59,6 +60,16 @@ static class Game
         foreach (string line in screen.Split('\n'))
             if (line.StartsWith(path + " ")) return line.Substring(path.Length + 1);
         return null;
+    }
+
+    /// <summary>Writes saved models before a run, as an earlier session would have left them.</summary>
+    public static string Prepared(params string[] keysAndJson)
+    {
+        string data = NewDataFolder();
+        Dictionary<string, string> strings = new Dictionary<string, string>();
+        for (int i = 0; i + 1 < keysAndJson.Length; i += 2) strings[keysAndJson[i]] = keysAndJson[i + 1];
+        File.WriteAllText(Path.Combine(data, "PlayerPrefs.json"), JsonSerializer.Serialize(new { strings, ints = new { }, floats = new { } }));
+        return data;
     }
 
     /// <summary>A value saved in PlayerPrefs (written when the Player quits).</summary>

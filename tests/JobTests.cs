@@ -138,4 +138,152 @@ public class JobTests
         Assert.Equal("\"Builds: 49940\"", Game.Shown(screen, "Canvas/itemMenu_GPC/Scroll/ClickRow/Gold"));
         Assert.Contains("Click on the shop", Game.After(output, "href Canvas/LinkText shop"));
     }
+
+    const string BuyTap = "click Canvas/itemMenu_GPC/Scroll/ClickRow/BuyButton";
+    const string Skills = "Canvas/SkillsPanel/Scroll/Content/SkillSlot(Clone)";
+
+    static string Times(int n, string command)
+    {
+        return string.Join(";", System.Linq.Enumerable.Repeat(command, n));
+    }
+
+    [Fact]
+    public void ZonesCountKillsPassAndMoveOnAndBack()
+    {
+        // Tap damage 12 kills a zone-1 monster (10 HP) with one tap.
+        string output = Game.Play("menu DataPrefs Add Money;" + Times(4, BuyTap) + ";" + Times(3, "tap;wait 1.1") + ";screen;click Canvas/Levels/Next;"
+            + Times(8, "tap;wait 1.1") + ";screen;click Canvas/Levels/Next;screen;click Canvas/Levels/Previous;screen");
+        NoException(output);
+        Assert.Equal("\"4/10\"", Game.Shown(Game.After(output, "screen"), "Canvas/Levels/MonsterCount"));
+        Assert.Contains("Cant open zone", Game.After(output, "click Canvas/Levels/Next"));
+        Assert.Null(Game.Shown(Game.After(output, "screen", 2), "Canvas/Levels/MonsterCount"));
+        Assert.Equal("\"Forest Level 2\"", Game.Shown(Game.After(output, "screen", 3), "Canvas/Levels/ZoneInfo"));
+        Assert.Equal("\"26 HP\"", Game.Shown(Game.After(output, "screen", 3), "Canvas/HealthHome/MonsterHealth/MonsterHP"));
+        Assert.Equal("\"Forest Level 1\"", Game.Shown(Game.After(output, "screen", 4), "Canvas/Levels/ZoneInfo"));
+    }
+
+    [Fact]
+    public void AutoProgressMovesToTheNextZoneByItself()
+    {
+        string output = Game.Play("menu DataPrefs Add Money;" + Times(4, BuyTap) + ";click Canvas/TopBar/WalkOrRunButton;" + Times(11, "tap;wait 1.1") + ";screen");
+        NoException(output);
+        string screen = Game.After(output, "screen");
+        Assert.Equal("\"Forest Level 2\"", Game.Shown(screen, "Canvas/Levels/ZoneInfo"));
+        Assert.Contains("\"New zone!\"", output);
+    }
+
+    [Fact]
+    public void BossZoneRunsA30SecondTimerThatRestartsTheBoss()
+    {
+        string data = Game.Prepared("UserData", "{\"maxZone\":4}");
+        string output = Game.Play("screen;tap 3;wait 29;screen;wait 1.5;screen", data);
+        NoException(output);
+        Assert.Equal("\"30.0\"", Game.Shown(Game.After(output, "screen"), "Canvas/BossTimer"));
+        Assert.Equal("\"Forest Level 5\"", Game.Shown(Game.After(output, "screen"), "Canvas/Levels/ZoneInfo"));
+        Assert.Equal("\"975 HP\"", Game.Shown(Game.After(output, "screen", 2), "Canvas/HealthHome/MonsterHealth/MonsterHP"));
+        Assert.Contains("Sound: boss_time_out", Game.After(output, "wait 1.5"));
+        string after = Game.After(output, "screen", 3);
+        Assert.Equal("\"978 HP\"", Game.Shown(after, "Canvas/HealthHome/MonsterHealth/MonsterHP"));
+        Assert.StartsWith("\"29.", Game.Shown(after, "Canvas/BossTimer"));
+    }
+
+    [Fact]
+    public void SkillsOpenRefuseAndBuyWithTheirReward()
+    {
+        string output = Game.Play("menu DataPrefs Add Money;" + Heroes + ";click " + Slot + "[0]/SkillsButton;click " + Skills + "[0]/BuyButton;screen;"
+            + Times(10, BuyTap) + ";click " + Skills + "[0]/BuyButton;screen;tap");
+        NoException(output);
+        Assert.Contains("Canvas/PopUps/newPopUpushka/Message \"Hero level is too low: 0<10\"", Game.After(output, "screen"));
+        string bought = Game.After(output, "screen", 2);
+        Assert.Equal("\"Tap damage: 60\"", Game.Shown(bought, "Canvas/SkillsPanel/HeroDamage"));
+        Assert.Null(Game.Shown(bought, Skills + "[0]/BuyButton"));
+        Assert.Contains("Demage click: 60", Game.After(output, "tap"));
+    }
+
+    [Fact]
+    public void TutorialArrowsGuideTheFirstLevelUpAndStayPassed()
+    {
+        string data = Game.NewDataFolder();
+        string output = Game.Play("screen;menu DataPrefs Add Money;wait 0.1;screen;" + Heroes + ";wait 0.1;screen;click " + Slot + "[0]/LvlUpButton;wait 0.1;screen", data);
+        NoException(output);
+        Assert.DoesNotContain("Arrow(Clone)", Game.After(output, "screen"));
+        Assert.Contains("Canvas/BottomButtons/HeroesButton/Arrow(Clone)/Label", Game.After(output, "screen", 2));
+        Assert.Contains(Slot + "[0]/LvlUpButton/Arrow(Clone)/Label", Game.After(output, "screen", 3));
+        Assert.DoesNotContain("Arrow(Clone)", Game.After(output, "screen", 4));
+        Assert.True(Game.Model(data, "TutorialHeroLvlUp").GetProperty("isPassed").GetBoolean());
+        // With the tap weapon back at level 0 the conditions hold again, but a passed tutorial shows no arrow.
+        string json = File.ReadAllText(Path.Combine(data, "PlayerPrefs.json")).Replace("\"hero_dpc_first\"", "\"forgotten\"");
+        File.WriteAllText(Path.Combine(data, "PlayerPrefs.json"), json);
+        string again = Game.Play("menu DataPrefs Add Money;wait 0.1;screen", data);
+        Assert.DoesNotContain("HeroesButton/Arrow(Clone)", Game.After(again, "screen"));
+    }
+
+    [Fact]
+    public void BottomPanelsOpenAndCloseWithTheHealthBlockAndCamera()
+    {
+        string output = Game.Play(Heroes + ";wait 1;screen;click Canvas/BottomButtons/MagicButton;wait 1;screen;click Canvas/BottomButtons/MagicButton;wait 1;screen");
+        NoException(output);
+        string heroes = Game.After(output, "screen"), magic = Game.After(output, "screen", 2), closed = Game.After(output, "screen", 3);
+        Assert.NotNull(Game.Shown(heroes, "Canvas/HeroesPanel/MonsterHealth/MonsterHP"));
+        Assert.Contains("fov 106.0]", heroes);
+        Assert.NotNull(Game.Shown(magic, "Canvas/MagicPanel/MonsterHealth/MonsterHP"));
+        Assert.NotNull(Game.Shown(magic, "Canvas/MagicPanel/Scroll/Content/MagicSlot(Clone)[0]/RunButton"));
+        Assert.NotNull(Game.Shown(closed, "Canvas/HealthHome/MonsterHealth/MonsterHP"));
+        Assert.Null(Game.Shown(closed, "Canvas/MagicPanel/Scroll/Content/MagicSlot(Clone)[0]/RunButton"));
+        Assert.Contains("fov 84.4]", closed);
+    }
+
+    [Fact]
+    public void TextsFollowTheDeviceLanguageAndTheLanguageControls()
+    {
+        string output = Game.Play("screen;click Canvas/TopBar/SettingsButton;select Canvas/SettingsPanel/LanguageDropdown 0;screen;click Canvas/SettingsPanel/Russian;screen;click Canvas/SettingsPanel/LanguageManagerEnglish;screen", lang: "ru_RU.UTF-8");
+        NoException(output);
+        const string name = "Canvas/HealthHome/MonsterHealth/MonsterName";
+        Assert.Equal("\"Лес Уровень 1\"", Game.Shown(Game.After(output, "screen"), "Canvas/Levels/ZoneInfo"));
+        Assert.EndsWith(", Уровень 1\"", Game.Shown(Game.After(output, "screen"), name));
+        Assert.EndsWith(", Level 1\"", Game.Shown(Game.After(output, "screen", 2), name));
+        Assert.EndsWith(", Уровень 1\"", Game.Shown(Game.After(output, "screen", 3), name));
+        Assert.EndsWith(", Level 1\"", Game.Shown(Game.After(output, "screen", 4), name));
+    }
+
+    [Fact]
+    public void SettingsOpenThePrivacyPolicyAndRateUs()
+    {
+        string output = Game.Play("click Canvas/TopBar/SettingsButton;click Canvas/SettingsPanel/RateUsButton;click Canvas/SettingsPanel/PrivacyPolicyButton;screen;click Canvas/PopUps/newPopUpushka/LeftButton");
+        NoException(output);
+        Assert.Contains("on reate us", output);
+        Assert.Contains("Canvas/PopUps/newPopUpushka/Message \"Open privacy policy in browser?\"", Game.After(output, "screen"));
+        Assert.Contains("Application.OpenURL: http://gamestudio.example/privacy_policy.php", Game.After(output, "click Canvas/PopUps/newPopUpushka/LeftButton"));
+    }
+
+    [Fact]
+    public void DeveloperMenuItemsRun()
+    {
+        string data = Game.NewDataFolder();
+        string output = Game.Play("menu DataPrefs Test Ruby Shop;menu DataPrefs Add Money;menu DataPrefs Add Unlim money;screen;menu DataPrefs ConverEStringArray;"
+            + "menu DataPrefs GenerateRandom;menu HeroImageFactory print ids;menu UnityAds ShowAds;menu Managers/MagicList/MagicController(Clickstorm) Unlock;menu DataPrefs Delete prefs", data);
+        NoException(output);
+        Assert.Equal("\"10,000\"", Game.Shown(Game.After(output, "screen"), "Canvas/TopBar/Gems"));
+        Assert.Equal("\"10,000,000,000,000,000,000,000,049,999\"", Game.Shown(Game.After(output, "screen"), "Canvas/TopBar/Money"));
+        Assert.Contains("Hoard kartinka=2500,000\nHoard kartinka=25,000,000,000,000", Game.After(output, "menu DataPrefs ConverEStringArray"));
+        Assert.Equal(150, Game.After(output, "menu DataPrefs GenerateRandom").Split(',').Length - 1);
+        Assert.Contains("green_hair_slime", Game.After(output, "menu HeroImageFactory print ids"));
+        Assert.Contains("Advertisement shown", Game.After(output, "menu UnityAds ShowAds"));
+        Assert.Contains("Prefs deleted", output);
+        Assert.DoesNotContain("money_gold", File.ReadAllText(Path.Combine(data, "PlayerPrefs.json")));
+    }
+
+    [Fact]
+    public void EffectsAppearAndDestroyThemselves()
+    {
+        string output = Game.Play("tap 10;screen;wait 3.5;screen");
+        NoException(output);
+        string shown = Game.After(output, "screen"), later = Game.After(output, "screen", 2);
+        Assert.Contains("DamageText(Clone)[9] \"-1\"", shown);
+        Assert.Contains("Managers/DropOutManager/MoneyText(Clone) \"+1\"", shown);
+        Assert.Contains("(Clone) [particles playing]", shown);
+        Assert.Contains("Managers/DropOutManager/Death", shown);
+        Assert.DoesNotContain("DamageText(Clone)", later);
+        Assert.DoesNotContain("(Clone) [particles", later);
+    }
 }
