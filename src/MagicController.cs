@@ -88,7 +88,7 @@ public class MagicController : MonoBehaviour
         {
             if (User.instance.Gems.Amount >= model.chargePrice) {
                 User.instance.Gems.Spend(model.chargePrice);
-                model.Reload();
+                model.Reset();
             } else {
                 PopUpManager.instance.CreateNonEnoughRubiesPopUp();
             }

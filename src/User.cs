@@ -50,7 +50,7 @@ public class User : Model
         set { userData.doubleDPSAmount = value; Dps += userData.doubleDPSAmount;
             Save(); OnValueUpdate (); } }
     public BigInteger DoubleDPCAmount {get { return userData.doubleDPCAmount; } 
-        set { userData.doubleDPCAmount = value; Save(); OnValueUpdate (); } }
+        set { userData.doubleDPCAmount = value; UpdateDpsDpcPurchases (); Save(); OnValueUpdate (); } }
 
     public int AutoClickersAmount {get { return userData.autoClickersAmount; } set { userData.autoClickersAmount = value; } }
 

@@ -286,4 +286,63 @@ public class JobTests
         Assert.DoesNotContain("DamageText(Clone)", later);
         Assert.DoesNotContain("(Clone) [particles", later);
     }
+
+    const string Magic = "Canvas/MagicPanel/Scroll/Content/MagicSlot(Clone)";
+    const string Yes = "click Canvas/PopUps/newPopUpushka/LeftButton";
+
+    [Fact]
+    public void MagicUnlocksWithGemsRunsChargesAndBuysACharge()
+    {
+        string output = Game.Play("menu DataPrefs Test Ruby Shop;click Canvas/BottomButtons/MagicButton;click " + Magic + "[2]/RunButton;click Canvas/PopUps/newPopUpushka/RightButton;screen;"
+            + "click Canvas/PopUps/newPopUpushka/LeftButton;click " + Magic + "[1]/RunButton;" + Yes + ";click " + Magic + "[1]/RunButton;wait 1;screen;wait 30;screen;click " + Magic + "[1]/RunButton;" + Yes + ";wait 0.5;screen");
+        NoException(output);
+        Assert.Contains("Green Slime", Game.Shown(Game.After(output, "screen"), "Canvas/PopUps/newPopUpushka/Message"));
+        string running = Game.After(output, "screen", 2), charging = Game.After(output, "screen", 3), ready = Game.After(output, "screen", 4);
+        Assert.Equal("\"9,550\"", Game.Shown(running, "Canvas/TopBar/Gems"));
+        Assert.Contains("\\nActive: 00:28", Game.Shown(running, Magic + "[1]/Description"));
+        Assert.Contains("\\nRecharging: 09:58", Game.Shown(charging, Magic + "[1]/Description"));
+        Assert.Equal("\"9,200\"", Game.Shown(ready, "Canvas/TopBar/Gems"));
+        Assert.DoesNotContain("\\n", Game.Shown(ready, Magic + "[1]/Description"));
+    }
+
+    [Fact]
+    public void GemShopBuysBoostsOrOffersMoreGems()
+    {
+        string output = Game.Play("click Canvas/BottomButtons/GemsButton;click Canvas/GemsPanel/AutoClicker/BuyButton;screen;" + Yes + ";screen;"
+            + "click Canvas/InAppPanel/HideButton;menu DataPrefs Test Ruby Shop;click Canvas/GemsPanel/AutoClicker/BuyButton;wait 2;screen");
+        NoException(output);
+        Assert.Equal("\"Not enough kartinka=0\"", Game.Shown(Game.After(output, "screen"), "Canvas/PopUps/newPopUpushka/Message"));
+        Assert.Equal("\"Free gems\"", Game.Shown(Game.After(output, "screen"), "Canvas/PopUps/newPopUpushka/RightButton/Label"));
+        Assert.NotNull(Game.Shown(Game.After(output, "screen", 2), "Canvas/InAppPanel/Product0/BuyButton"));
+        string bought = Game.After(output, "screen", 3);
+        Assert.Equal("\"9,000\"", Game.Shown(bought, "Canvas/TopBar/Gems"));
+        // The auto clicker taps the 10 HP monster by itself.
+        Assert.NotEqual("\"10 HP\"", Game.Shown(bought, "Canvas/HealthHome/MonsterHealth/MonsterHP"));
+    }
+
+    [Fact]
+    public void InAppProductsAreListedAndAPurchaseAnswersUnpaid()
+    {
+        string output = Game.Play("click Canvas/TopBar/InAppShopButton;screen;click Canvas/InAppPanel/Product1/BuyButton;screen");
+        NoException(output);
+        string screen = Game.After(output, "screen");
+        for (int i = 0; i < 6; i++) Assert.NotNull(Game.Shown(screen, "Canvas/InAppPanel/Product" + i + "/Title"));
+        Assert.Contains("OnPurchaseFailed: FAIL. Product: 'rubies550', PurchaseFailureReason: PaymentDeclined", Game.After(output, "click Canvas/InAppPanel/Product1/BuyButton"));
+        Assert.Equal("\"0\"", Game.Shown(Game.After(output, "screen", 2), "Canvas/InAppPanel/GemsAmount"));
+    }
+
+    [Fact]
+    public void RewardedAdsPayGemsDoubleMoneyAndFollowAZone()
+    {
+        string output = Game.Play("click Canvas/TopBar/FreeRubiesButton;" + Yes + ";" + Yes + ";screen;click Canvas/BottomButtons/MagicButton;click " + Magic + "[0]/RunButton;tap 12;wait 1.5;screen");
+        NoException(output);
+        Assert.Equal("\"10\"", Game.Shown(Game.After(output, "screen"), "Canvas/TopBar/Gems"));
+        Assert.Contains("Advertisement shown: rewardedVideo", Game.After(output, "click " + Magic + "[0]/RunButton"));
+        Assert.Equal("\"2\"", Game.Shown(Game.After(output, "screen", 2), "Canvas/TopBar/Money"));
+
+        const string settings = "{\"showAdsAfterNewZone\":true,\"showAdsAfterBossLevels\":true}";
+        string zone = "menu DataPrefs Add Money;" + Times(4, BuyTap) + ";click Canvas/TopBar/WalkOrRunButton;" + Times(11, "tap;wait 1.1") + ";screen";
+        Assert.Equal("\"5\"", Game.Shown(Game.After(Game.Play(zone, remoteSettings: settings), "screen"), "Canvas/TopBar/Gems"));
+        Assert.Equal("\"0\"", Game.Shown(Game.After(Game.Play(zone), "screen"), "Canvas/TopBar/Gems"));
+    }
 }

@@ -135,6 +135,8 @@ public class RuleTests : IClassFixture<SceneFixture>
         Frames(31);
         Assert.Equal(ModelMagic.States.Charge, storm.CurrentState);
         Assert.Equal(0, user.AutoClickersAmountMagic);
+        // Another spell cast since then does not take the charge that is bought for this one.
+        MagicList.instance.magics.First(m => m.magicType == MagicType.DoubleMoney).controller.Run();
         storm.controller.Run();
         Assert.Contains("350", PopUpText());
         storm.controller.OnBuyCharge();
@@ -155,6 +157,11 @@ public class RuleTests : IClassFixture<SceneFixture>
         item.Purchase();
         Assert.Equal(clickers + 1, user.AutoClickersAmount);
         Assert.Equal(BigInt.Create(0), user.Gems.Amount);
+        // Double tap damage applies at once.
+        BigInteger dpc = user.Dpc;
+        user.Gems.Add(BigInt.Create(500));
+        new ShopItemModel("test_double_dpc", BigInt.Create(500), RubyPurchase.DoubleDPC, "t", "d").Purchase();
+        Assert.Equal(dpc * 2, user.Dpc);
     }
 
     [Fact]
