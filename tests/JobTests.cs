@@ -67,6 +67,7 @@ public class JobTests
         Assert.Equal("\"LVL 1\"", Game.Shown(screen, Slot + "[0]/Lvl"));
         Assert.Equal("\"LVL 1\"", Game.Shown(screen, Slot + "[1]/Lvl"));
         Assert.Equal("\"49,940\"", Game.Shown(screen, "Canvas/TopBar/Money"));
+        Assert.Equal("\"5\"", Game.Shown(screen, "Canvas/TopBar/AutoForce"));
     }
 
     [Fact]

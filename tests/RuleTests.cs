@@ -124,7 +124,7 @@ public class RuleTests : IClassFixture<SceneFixture>
         Rich();
         ModelMagic storm = MagicList.instance.magics.First(m => m.magicType == MagicType.Clickstorm);
         storm.controller.Run();
-        Assert.Contains("450", PopUpText());
+        Assert.Equal("Unlock this spell for 450kartinka=0?\nTap Storm", PopUpText());
         Assert.Equal(ModelMagic.States.Locked, storm.CurrentState);
         BigInteger gems = user.Gems.Amount;
         storm.controller.OnBuyUnlock();
