@@ -346,4 +346,20 @@ public class JobTests
         Assert.Equal("\"5\"", Game.Shown(Game.After(Game.Play(zone, remoteSettings: settings), "screen"), "Canvas/TopBar/Gems"));
         Assert.Equal("\"0\"", Game.Shown(Game.After(Game.Play(zone), "screen"), "Canvas/TopBar/Gems"));
     }
+
+    [Fact]
+    public void AchievementsShowProgressAndPayTheirGemsThenTheNextTier()
+    {
+        const string slot = "Canvas/AchievementsPanel/Scroll/Content/AchievementSlot(Clone)";
+        string output = Game.Play("tap 5;menu DataPrefs Add Unlim money;click Canvas/TopBar/AchievementsButton;wait 0.1;screen;click " + slot + "[0]/ClaimButton;wait 0.1;screen");
+        NoException(output);
+        string done = Game.After(output, "screen"), next = Game.After(output, "screen", 2);
+        Assert.Equal("\"Saver I\"", Game.Shown(done, slot + "[0]/Title"));
+        Assert.Equal("\"Claim 2\"", Game.Shown(done, slot + "[0]/ClaimButton/Reward"));
+        Assert.Equal("\"0.5%\"", Game.Shown(done, slot + "[6]/Progress"));
+        Assert.Null(Game.Shown(done, slot + "[6]/ClaimButton"));
+        Assert.Equal("\"2\"", Game.Shown(next, "Canvas/TopBar/Gems"));
+        Assert.Equal("\"Saver II\"", Game.Shown(next, slot + "[0]/Title"));
+        Assert.Equal("\"Claim 3\"", Game.Shown(next, slot + "[0]/ClaimButton/Reward"));
+    }
 }
