@@ -168,17 +168,18 @@ public static class Program
     /// <summary>Runs a [ContextMenu] item of the first component of that type (or on the object at that path), as the editor's inspector does.</summary>
     static void Menu(string typeName, string label)
     {
-        IEnumerable<GameObject> objects = typeName.Contains("/") ? new[] { Find(typeName) } : AllObjects();
+        bool byPath = typeName.Contains("/");
+        IEnumerable<GameObject> objects = byPath ? new[] { Find(typeName) } : AllObjects();
         foreach (GameObject go in objects)
             foreach (MonoBehaviour b in go.GetComponents<MonoBehaviour>())
             {
-                if (b.GetType().Name != typeName && !typeName.Contains("/")) continue;
+                if (!byPath && b.GetType().Name != typeName) continue;
                 foreach (MethodInfo m in b.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
                 {
                     ContextMenu item = m.GetCustomAttribute<ContextMenu>();
                     if (item != null && item.menuItem == label) { m.Invoke(b, null); return; }
                 }
-                if (typeName.Contains("/")) continue;
+                if (byPath) continue;
                 Console.WriteLine("No menu item '" + label + "' on " + typeName);
                 return;
             }

@@ -68,7 +68,7 @@ static class Game
         string data = NewDataFolder();
         Dictionary<string, string> strings = new Dictionary<string, string>();
         for (int i = 0; i + 1 < keysAndJson.Length; i += 2) strings[keysAndJson[i]] = keysAndJson[i + 1];
-        File.WriteAllText(Path.Combine(data, "PlayerPrefs.json"), JsonSerializer.Serialize(new { strings, ints = new { }, floats = new { } }));
+        File.WriteAllText(Path.Combine(data, "PlayerPrefs.json"), JsonSerializer.Serialize(new { strings, ints = new { } }));
         return data;
     }
 

@@ -204,7 +204,6 @@ namespace UnityEngine
             get { return m_Enabled; }
             set { if (m_Enabled == value) return; m_Enabled = value; if (m_GameObject != null) EngineLoop.Refresh(m_GameObject); }
         }
-        public bool isActiveAndEnabled { get { return m_Enabled && m_GameObject.activeInHierarchy; } }
     }
 
     public sealed class Coroutine { internal IEnumerator routine; internal MonoBehaviour owner; internal object waiting; internal float resumeAt; internal int frame; }
@@ -218,8 +217,6 @@ namespace UnityEngine
         {
             EngineLoop.invokes.Add(new EngineLoop.Invocation { target = this, method = methodName, at = Time.time + time, repeat = repeatRate });
         }
-        public void CancelInvoke() { EngineLoop.invokes.RemoveAll(i => i.target == this); }
-        public void CancelInvoke(string methodName) { EngineLoop.invokes.RemoveAll(i => i.target == this && i.method == methodName); }
 
         public Coroutine StartCoroutine(string methodName)
         {
@@ -237,7 +234,6 @@ namespace UnityEngine
             if (EngineLoop.Step(c)) EngineLoop.coroutines.Add(c);
             return c;
         }
-        public void StopAllCoroutines() { EngineLoop.coroutines.RemoveAll(c => c.owner == this); }
     }
 
     public class Transform : Component, IEnumerable
@@ -273,7 +269,6 @@ namespace UnityEngine
         public int childCount { get { return children.Count; } }
         public Transform GetChild(int index) { return children[index]; }
         public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
-        public int GetSiblingIndex() { return m_Parent != null ? m_Parent.children.IndexOf(this) : EngineLoop.roots.IndexOf(this); }
         public void SetSiblingIndex(int index)
         {
             List<Transform> list = m_Parent != null ? m_Parent.children : EngineLoop.roots;
@@ -299,7 +294,6 @@ namespace UnityEngine
         public Vector3 localPosition { get { return m_LocalPosition; } set { m_LocalPosition = value; } }
         public Quaternion localRotation { get { return m_LocalRotation; } set { m_LocalRotation = value; } }
         public Vector3 localScale { get { return m_LocalScale; } set { m_LocalScale = value; } }
-        public Vector3 localEulerAngles { get { return m_LocalRotation.eulerAngles; } set { m_LocalRotation = Quaternion.Euler(value); } }
 
         public Vector3 position
         {
@@ -320,7 +314,6 @@ namespace UnityEngine
                 return new Vector3(p.x * m_LocalScale.x, p.y * m_LocalScale.y, p.z * m_LocalScale.z);
             }
         }
-        public Vector3 forward { get { return rotation * Vector3.forward; } }
 
         public Vector3 TransformPoint(Vector3 point)
         {
@@ -429,8 +422,8 @@ namespace UnityEngine
         internal static bool Storable(Type t)
         {
             if (typeof(Object).IsAssignableFrom(t) || typeof(UnityEventBase).IsAssignableFrom(t)) return true;
-            if (t.IsArray) return Storable(t.GetElementType());
-            if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return Storable(t.GetGenericArguments()[0]);
+            Type element = SerializedFields.ElementType(t);
+            if (element != null) return Storable(element);
             return SerializedFields.IsSerializableValue(t);
         }
 
@@ -473,7 +466,7 @@ namespace UnityEngine
         internal static readonly List<Invocation> invokes = new List<Invocation>();
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
         internal static readonly List<MonoBehaviour> created = new List<MonoBehaviour>();
-        static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
+        static readonly Dictionary<(Type, string, bool), MethodInfo> methods = new Dictionary<(Type, string, bool), MethodInfo>();
 
         /// <summary>While true (the scene is being built), no Awake or OnEnable runs.</summary>
         public static bool Loading;
@@ -653,7 +646,7 @@ namespace UnityEngine
         /// <summary>Finds a method by name on a type or its bases, public or not, with no parameter (or one when withArgument).</summary>
         internal static MethodInfo FindMethod(Type type, string name, bool withArgument)
         {
-            string key = type.FullName + "." + name + "/" + withArgument;
+            (Type, string, bool) key = (type, name, withArgument);
             MethodInfo found;
             if (methods.TryGetValue(key, out found)) return found;
             for (Type t = type; t != null && t != typeof(object); t = t.BaseType)
@@ -694,16 +687,6 @@ namespace UnityEngine
             while (e is TargetInvocationException && e.InnerException != null) e = e.InnerException;
             string where = e.StackTrace == null ? string.Empty : e.StackTrace.Split('\n')[0].Trim();
             Debug.LogError("Exception " + e.GetType().Name + ": " + e.Message + " " + where);
-        }
-
-        /// <summary>Destroys every scene object and forgets pending work, so that another scene can be loaded.</summary>
-        public static void Unload()
-        {
-            foreach (GameObject root in Roots()) DestroyNow(root);
-            roots.Clear();
-            pendingDestroy.Clear();
-            invokes.Clear();
-            coroutines.Clear();
         }
     }
 }

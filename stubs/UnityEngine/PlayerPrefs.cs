@@ -9,7 +9,7 @@ namespace UnityEngine
 {
     public static class PlayerPrefs
     {
-        // Values are string, int or float; read from the file on first use.
+        // Values are string or int; read from the file on first use.
         private static Dictionary<string, object> store;
 
         private static string FilePath
@@ -24,14 +24,12 @@ namespace UnityEngine
                 if (store == null)
                 {
                     store = new Dictionary<string, object>();
-                    Directory.CreateDirectory(Application.persistentDataPath);
                     if (File.Exists(FilePath))
                     {
-                        // The file holds three sections: {"strings":{...},"ints":{...},"floats":{...}}.
+                        // The file holds two sections: {"strings":{...},"ints":{...}}.
                         JsonObject o = JsonNode.Parse(File.ReadAllText(FilePath)).AsObject();
                         Read(o, "strings", n => n.GetValue<string>());
                         Read(o, "ints", n => n.GetValue<int>());
-                        Read(o, "floats", n => n.GetValue<float>());
                     }
                 }
                 return store;
@@ -51,26 +49,18 @@ namespace UnityEngine
 
         public static void Save()
         {
-            JsonObject strings = new JsonObject(), ints = new JsonObject(), floats = new JsonObject();
+            JsonObject strings = new JsonObject(), ints = new JsonObject();
             foreach (KeyValuePair<string, object> kv in Store)
             {
                 if (kv.Value is string s) strings[kv.Key] = s;
-                else if (kv.Value is int i) ints[kv.Key] = i;
-                else floats[kv.Key] = (float)kv.Value;
+                else ints[kv.Key] = (int)kv.Value;
             }
-            JsonObject o = new JsonObject { ["strings"] = strings, ["ints"] = ints, ["floats"] = floats };
+            JsonObject o = new JsonObject { ["strings"] = strings, ["ints"] = ints };
             File.WriteAllText(FilePath, o.ToJsonString(new JsonSerializerOptions { WriteIndented = true, Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping }));
-        }
-
-        // Drops the values in memory; the next use reads the file again.
-        public static void Reload()
-        {
-            store = null;
         }
 
         public static void SetString(string key, string value) { Store[key] = value ?? ""; }
         public static void SetInt(string key, int value) { Store[key] = value; }
-        public static void SetFloat(string key, float value) { Store[key] = value; }
 
         public static string GetString(string key) { return GetString(key, ""); }
         public static string GetString(string key, string defaultValue)
@@ -86,15 +76,7 @@ namespace UnityEngine
             return Store.TryGetValue(key, out v) && v is int i ? i : defaultValue;
         }
 
-        public static float GetFloat(string key) { return GetFloat(key, 0f); }
-        public static float GetFloat(string key, float defaultValue)
-        {
-            object v;
-            return Store.TryGetValue(key, out v) && v is float f ? f : defaultValue;
-        }
-
         public static bool HasKey(string key) { return Store.ContainsKey(key); }
-        public static void DeleteKey(string key) { Store.Remove(key); }
         public static void DeleteAll() { Store.Clear(); }
     }
 }
