@@ -87,6 +87,7 @@ public static class MainScene
         // Cameras and the world.
         GameObject cameraObject = Go("Main Camera", null, typeof(Camera));
         cameraObject.transform.position = new Vector3(0, 25, -10);
+        cameraObject.GetComponent<Camera>().fieldOfView = 84.4f;
         GameObject pointer = Go("CameraPointer", null);
         Camera uiCamera = Go("UI Camera", null, typeof(Camera)).GetComponent<Camera>();
         Camera particlesCamera = Go("Particles Camera", null, typeof(Camera)).GetComponent<Camera>();
@@ -589,6 +590,7 @@ public static class MainScene
         walkOrRun.onClick.AddPersistentListener(autoProgress.Switch);
         walkOrRun.onClick.AddPersistentListener(zonesList.UpdateAutoProgressFromToggle);
         inAppButton.onClick.AddPersistentListener(inAppWiew.ShowInAppPanel);
+        freeRubiesInShopWindow.onClick.AddPersistentListener(inAppWiew.ShowRevardedAds);
         clickRowBuy.onClick.AddPersistentListener(clickRowController.PurchasedUpdate);
         heroRowBuy.onClick.AddPersistentListener(heroRowController.PurchaseItem);
 
@@ -605,9 +607,11 @@ public static class MainScene
         popUp.closeButton = Btn("CloseButton", t, "X");
         popUp.message = Label("Message", t);
         popUp.imageInPopUp = Img("Image", t);
-        popUp.leftButton = Btn("LeftButton", t);
+        // The buttons sit in a row of their own, so ShowPopUp leaves a hidden one hidden.
+        Transform row = Ui("Buttons", t).transform;
+        popUp.leftButton = Btn("LeftButton", row);
         popUp.leftButtonText = Label("Label", popUp.leftButton.transform);
-        popUp.rightButton = Btn("RightButton", t);
+        popUp.rightButton = Btn("RightButton", row);
         popUp.rightButtonText = Label("Label", popUp.rightButton.transform);
         if (!buttons)
         {

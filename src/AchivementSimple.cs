@@ -73,6 +73,7 @@ public class AchivementSimple : Model
         {
             Save();
         }
+        AddId();
     }
 
     protected override void AddId()

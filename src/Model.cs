@@ -58,6 +58,7 @@ public abstract class Model
                 Save();
             }
         }
+        AddId();
     }
 
     protected virtual void AddId()

@@ -47,9 +47,9 @@ public class ModelMoney : Model
     /// <param name="a">must be positive</param>
     public virtual void Add(BigInteger a)
     {
-        Amount = Amount + a;
         // sumAmount only grows here; Spend never lowers it, so it counts all money ever earned.
         sumAmount += a;
+        Amount = Amount + a;
         OnValueUpdate();
         Debug.Log("Money add : " + a);
     }

@@ -142,21 +142,20 @@ public class ModelZone : Model
             zoneIsPassed = true;
             OnValueUpdate();
         }
+        Save();
 
         if (zoneIsPassed && ZonesList.instance.AutoProgress)
         {
             if (bossLevel)
             {
-                // The boss branch checks the setting whose name speaks of new zones, and the other
-                // branch the boss one.
-                if ((RemoteSettings.GetBool("showAdsAfterNewZone")))
+                if ((RemoteSettings.GetBool("showAdsAfterBossLevels")))
                 {
                     UnityAds.insatance.ShowRewardedAd(new Reward(FirstImp.instance.OnStartShowAdsThenPopUpMoreAdsCallback), "video");
                 }
             }
             else
             {
-                if (RemoteSettings.GetBool("showAdsAfterBossLevels"))
+                if (RemoteSettings.GetBool("showAdsAfterNewZone"))
                 {
                     UnityAds.insatance.ShowRewardedAd(new Reward(FirstImp.instance.OnStartShowAdsThenPopUpMoreAdsCallback), "video");
                 }

@@ -191,9 +191,8 @@ public class Reward: Model
             return;
         }
         Debug.LogError (weapon.Power + " power before payout");
-        // Above 100 the BigInteger path divides first, so 150 at 10% gains 1*10 = 10, not 15.
         if (weapon.Power > 100) {
-            weapon.Power += weapon.Power/100 * percentToIncrease;
+            weapon.Power += weapon.Power * percentToIncrease / 100;
         } else {
 
             // At 100 or below, float math keeps small values growing: 5 at 10% becomes 5.5,
@@ -204,6 +203,7 @@ public class Reward: Model
         }
 
         Debug.LogError (weapon.Power + " power after payout");
+        weapon.Save ();
     }
 
 }

@@ -16,6 +16,7 @@ public class ShopItemModel : Model {
         this.itemType = itemType;
         this.title = title;
         this.desc = desc;
+        AddId ();
     }
 
     /// <summary>
@@ -46,7 +47,7 @@ public class ShopItemModel : Model {
         switch (itemType)
         {
             case RubyPurchase.DoubleDPS:
-                // Adds the current Dps; the property setter also adds the new total to Dps itself.
+                // Adds the current Dps; the property setter recomputes Dps from it.
                 User.instance.DoubleDPSAmount += User.instance.Dps;
                 Debug.LogError (User.instance.DoubleDPSAmount + " " + User.instance.Dps);
                 break;

@@ -45,9 +45,7 @@ public class User : Model
     public BigInteger Costmultiplier {get { return userData.costmultiplier; } set { userData.costmultiplier = value; } }
     public BigInteger Dps {get { return userData.dps; } set { userData.dps = value; } }
     public BigInteger DoubleDPSAmount {get { return userData.doubleDPSAmount; } 
-        // Setting this also adds the new total to Dps, so a += on this property adds to Dps a
-        // second time until UpdateDpsDpcPurchases recomputes it.
-        set { userData.doubleDPSAmount = value; Dps += userData.doubleDPSAmount;
+        set { userData.doubleDPSAmount = value; UpdateDpsDpcPurchases ();
             Save(); OnValueUpdate (); } }
     public BigInteger DoubleDPCAmount {get { return userData.doubleDPCAmount; } 
         set { userData.doubleDPCAmount = value; UpdateDpsDpcPurchases (); Save(); OnValueUpdate (); } }
@@ -57,7 +55,7 @@ public class User : Model
     // MagicItems
     public int MagicDoubleMoneyScale {get { return userData.magicDoubleMoneyScale; } set { userData.magicDoubleMoneyScale = value; } }
     public int AutoClickersAmountMagic {get { return userData.autoClickersAmountMagic; } set { userData.autoClickersAmountMagic = value; } }
-    public int DoubleDPSPowersurgeMagicScale {get { return userData.doubleDPSPowersurgeMagicScale; } set { userData.doubleDPSPowersurgeMagicScale = value; } }
+    public int DoubleDPSPowersurgeMagicScale {get { return userData.doubleDPSPowersurgeMagicScale; } set { userData.doubleDPSPowersurgeMagicScale = value; UpdateDpsDpcPurchases (); } }
     public int MagicGoldenClicks {get { return userData.magicGoldenClicks; } set { userData.magicGoldenClicks = value; } }
     public int DarkRitualCount {get { return userData.darkRitualCount; } set { userData.darkRitualCount = value; } }
     public int SuperClicsScale {get { return userData.superClicsScale; } set { userData.superClicsScale = value; } }

@@ -242,9 +242,9 @@ public class ZonesList : MonoBehaviour
     public void LoadPriveousZone() {
         ZoneIndex--;
 
-        zones[ZoneIndex].PassNextMonstor(false);
-
         AutoProgress = false;
+
+        zones[ZoneIndex].PassNextMonstor(false);
     }
 
     /// <summary>

@@ -27,6 +27,7 @@ public class JobTests
         Assert.Equal("\"0\"", Game.Shown(screen, "Canvas/TopBar/Money"));
         Assert.Equal("\"10 HP\"", Game.Shown(screen, "Canvas/HealthHome/MonsterHealth/MonsterHP"));
         Assert.Contains("Canvas/Levels/ZoneInfo \"Forest Level 1\"", screen);
+        Assert.EndsWith("fov 84.4]", Game.Shown(screen, "Main Camera"));
         Assert.Equal(1, Game.Model(data, "magic_doublemoney").GetProperty("currentState").GetInt32());
         Assert.False(Game.Model(data, "a_gold_0").GetProperty("isDone").GetBoolean());
         // The tap weapon bought to level 1 sets the damage per tap to 3; the periodic save writes it.
@@ -166,11 +167,13 @@ public class JobTests
     [Fact]
     public void AutoProgressMovesToTheNextZoneByItself()
     {
-        string output = Game.Play("menu DataPrefs Add Money;" + Times(4, BuyTap) + ";click Canvas/TopBar/WalkOrRunButton;" + Times(11, "tap;wait 1.1") + ";screen");
+        string output = Game.Play("menu DataPrefs Add Money;" + Times(4, BuyTap) + ";click Canvas/TopBar/WalkOrRunButton;" + Times(11, "tap;wait 1.1") + ";screen;click Canvas/Levels/Previous;wait 1;screen");
         NoException(output);
         string screen = Game.After(output, "screen");
         Assert.Equal("\"Forest Level 2\"", Game.Shown(screen, "Canvas/Levels/ZoneInfo"));
         Assert.Contains("\"New zone!\"", output);
+        // Previous turns auto progress off first, so the passed zone is not left again at once.
+        Assert.Equal("\"Forest Level 1\"", Game.Shown(Game.After(output, "screen", 2), "Canvas/Levels/ZoneInfo"));
     }
 
     [Fact]
@@ -191,14 +194,20 @@ public class JobTests
     [Fact]
     public void SkillsOpenRefuseAndBuyWithTheirReward()
     {
+        string data = Game.NewDataFolder();
         string output = Game.Play("menu DataPrefs Add Money;" + Heroes + ";click " + Slot + "[0]/SkillsButton;click " + Skills + "[0]/BuyButton;screen;"
-            + Times(10, BuyTap) + ";click " + Skills + "[0]/BuyButton;screen;tap");
+            + Yes + ";" + Times(10, BuyTap) + ";click " + Skills + "[0]/BuyButton;screen;tap", data);
         NoException(output);
-        Assert.Contains("Canvas/PopUps/newPopUpushka/Message \"Hero level is too low: 0<10\"", Game.After(output, "screen"));
+        string refused = Game.After(output, "screen");
+        Assert.Contains("Canvas/PopUps/newPopUpushka/Message \"Hero level is too low: 0<10\"", refused);
+        Assert.Contains("newPopUpushka/Buttons/LeftButton/Label \"OK\"", refused);
+        Assert.DoesNotContain("RightButton", refused);
         string bought = Game.After(output, "screen", 2);
         Assert.Equal("\"Tap damage: 60\"", Game.Shown(bought, "Canvas/SkillsPanel/HeroDamage"));
         Assert.Null(Game.Shown(bought, Skills + "[0]/BuyButton"));
         Assert.Contains("Demage click: 60", Game.After(output, "tap"));
+        Assert.DoesNotContain("newPopUpushka", bought);
+        Assert.Equal("60", Game.Model(data, "hero_dpc_first").GetProperty("power").GetProperty("value").GetString());
     }
 
     [Fact]
@@ -250,11 +259,11 @@ public class JobTests
     [Fact]
     public void SettingsOpenThePrivacyPolicyAndRateUs()
     {
-        string output = Game.Play("click Canvas/TopBar/SettingsButton;click Canvas/SettingsPanel/RateUsButton;click Canvas/SettingsPanel/PrivacyPolicyButton;screen;click Canvas/PopUps/newPopUpushka/LeftButton");
+        string output = Game.Play("click Canvas/TopBar/SettingsButton;click Canvas/SettingsPanel/RateUsButton;click Canvas/SettingsPanel/PrivacyPolicyButton;screen;click Canvas/PopUps/newPopUpushka/Buttons/LeftButton");
         NoException(output);
         Assert.Contains("on reate us", output);
         Assert.Contains("Canvas/PopUps/newPopUpushka/Message \"Open privacy policy in browser?\"", Game.After(output, "screen"));
-        Assert.Contains("Application.OpenURL: http://gamestudio.example/privacy_policy.php", Game.After(output, "click Canvas/PopUps/newPopUpushka/LeftButton"));
+        Assert.Contains("Application.OpenURL: http://gamestudio.example/privacy_policy.php", Game.After(output, "click Canvas/PopUps/newPopUpushka/Buttons/LeftButton"));
     }
 
     [Fact]
@@ -262,13 +271,15 @@ public class JobTests
     {
         string data = Game.NewDataFolder();
         string output = Game.Play("menu DataPrefs Test Ruby Shop;menu DataPrefs Add Money;menu DataPrefs Add Unlim money;screen;menu DataPrefs ConverEStringArray;"
-            + "menu DataPrefs GenerateRandom;menu HeroImageFactory print ids;menu UnityAds ShowAds;menu Managers/MagicList/MagicController(Clickstorm) Unlock;menu DataPrefs Delete prefs", data);
+            + "menu DataPrefs GenerateRandom;menu DataPrefs Log all model stuff;menu HeroImageFactory print ids;menu UnityAds ShowAds;menu Managers/MagicList/MagicController(Clickstorm) Unlock;menu DataPrefs Delete prefs", data);
         NoException(output);
         Assert.Equal("\"10,000\"", Game.Shown(Game.After(output, "screen"), "Canvas/TopBar/Gems"));
         Assert.Equal("\"10,000,000,000,000,000,000,000,049,999\"", Game.Shown(Game.After(output, "screen"), "Canvas/TopBar/Money"));
         Assert.Contains("Hoard kartinka=2500,000\nHoard kartinka=25,000,000,000,000", Game.After(output, "menu DataPrefs ConverEStringArray"));
         Assert.Equal(150, Game.After(output, "menu DataPrefs GenerateRandom").Split(',').Length - 1);
         Assert.Contains("green_hair_slime", Game.After(output, "menu HeroImageFactory print ids"));
+        string keys = Game.After(output, "menu DataPrefs Log all model stuff");
+        foreach (string key in new[] { "zone1", "hero_dpc_first_title", "hero_dpc_first_skill_0_name", "magic_powersurge_title", "a_gold_0_title", "shop_double_dps_title" }) Assert.Contains(key + "\n", keys);
         Assert.Contains("Advertisement shown", Game.After(output, "menu UnityAds ShowAds"));
         Assert.Contains("Prefs deleted", output);
         Assert.DoesNotContain("money_gold", File.ReadAllText(Path.Combine(data, "PlayerPrefs.json")));
@@ -289,13 +300,13 @@ public class JobTests
     }
 
     const string Magic = "Canvas/MagicPanel/Scroll/Content/MagicSlot(Clone)";
-    const string Yes = "click Canvas/PopUps/newPopUpushka/LeftButton";
+    const string Yes = "click Canvas/PopUps/newPopUpushka/Buttons/LeftButton";
 
     [Fact]
     public void MagicUnlocksWithGemsRunsChargesAndBuysACharge()
     {
-        string output = Game.Play("menu DataPrefs Test Ruby Shop;click Canvas/BottomButtons/MagicButton;click " + Magic + "[2]/RunButton;click Canvas/PopUps/newPopUpushka/RightButton;screen;"
-            + "click Canvas/PopUps/newPopUpushka/LeftButton;click " + Magic + "[1]/RunButton;" + Yes + ";click " + Magic + "[1]/RunButton;wait 1;screen;wait 30;screen;click " + Magic + "[1]/RunButton;" + Yes + ";wait 0.5;screen");
+        string output = Game.Play("menu DataPrefs Test Ruby Shop;click Canvas/BottomButtons/MagicButton;click " + Magic + "[2]/RunButton;click Canvas/PopUps/newPopUpushka/Buttons/RightButton;screen;"
+            + "click Canvas/PopUps/newPopUpushka/Buttons/LeftButton;click " + Magic + "[1]/RunButton;" + Yes + ";click " + Magic + "[1]/RunButton;wait 1;screen;wait 30;screen;click " + Magic + "[1]/RunButton;" + Yes + ";wait 0.5;screen");
         NoException(output);
         Assert.Contains("Green Slime", Game.Shown(Game.After(output, "screen"), "Canvas/PopUps/newPopUpushka/Message"));
         string running = Game.After(output, "screen", 2), charging = Game.After(output, "screen", 3), ready = Game.After(output, "screen", 4);
@@ -313,7 +324,7 @@ public class JobTests
             + "click Canvas/InAppPanel/HideButton;menu DataPrefs Test Ruby Shop;click Canvas/GemsPanel/AutoClicker/BuyButton;wait 2;screen");
         NoException(output);
         Assert.Equal("\"Not enough kartinka=0\"", Game.Shown(Game.After(output, "screen"), "Canvas/PopUps/newPopUpushka/Message"));
-        Assert.Equal("\"Free gems\"", Game.Shown(Game.After(output, "screen"), "Canvas/PopUps/newPopUpushka/RightButton/Label"));
+        Assert.Equal("\"Free gems\"", Game.Shown(Game.After(output, "screen"), "Canvas/PopUps/newPopUpushka/Buttons/RightButton/Label"));
         Assert.NotNull(Game.Shown(Game.After(output, "screen", 2), "Canvas/InAppPanel/Product0/BuyButton"));
         string bought = Game.After(output, "screen", 3);
         Assert.Equal("\"9,000\"", Game.Shown(bought, "Canvas/TopBar/Gems"));
@@ -324,12 +335,14 @@ public class JobTests
     [Fact]
     public void InAppProductsAreListedAndAPurchaseAnswersUnpaid()
     {
-        string output = Game.Play("click Canvas/TopBar/InAppShopButton;screen;click Canvas/InAppPanel/Product1/BuyButton;screen");
+        string output = Game.Play("click Canvas/TopBar/InAppShopButton;screen;click Canvas/InAppPanel/Product1/BuyButton;screen;click Canvas/InAppPanel/FreeGemsButton;" + Yes + ";screen");
         NoException(output);
         string screen = Game.After(output, "screen");
         for (int i = 0; i < 6; i++) Assert.NotNull(Game.Shown(screen, "Canvas/InAppPanel/Product" + i + "/Title"));
         Assert.Contains("OnPurchaseFailed: FAIL. Product: 'rubies550', PurchaseFailureReason: PaymentDeclined", Game.After(output, "click Canvas/InAppPanel/Product1/BuyButton"));
         Assert.Equal("\"0\"", Game.Shown(Game.After(output, "screen", 2), "Canvas/InAppPanel/GemsAmount"));
+        // The window's own free gems button leads to the rewarded ad.
+        Assert.Equal("\"5\"", Game.Shown(Game.After(output, "screen", 3), "Canvas/InAppPanel/GemsAmount"));
     }
 
     [Fact]
@@ -341,10 +354,10 @@ public class JobTests
         Assert.Contains("Advertisement shown: rewardedVideo", Game.After(output, "click " + Magic + "[0]/RunButton"));
         Assert.Equal("\"2\"", Game.Shown(Game.After(output, "screen", 2), "Canvas/TopBar/Money"));
 
-        const string settings = "{\"showAdsAfterNewZone\":true,\"showAdsAfterBossLevels\":true}";
+        // Zone 1 is an ordinary zone: only the new-zone key shows an ad after it.
         string zone = "menu DataPrefs Add Money;" + Times(4, BuyTap) + ";click Canvas/TopBar/WalkOrRunButton;" + Times(11, "tap;wait 1.1") + ";screen";
-        Assert.Equal("\"5\"", Game.Shown(Game.After(Game.Play(zone, remoteSettings: settings), "screen"), "Canvas/TopBar/Gems"));
-        Assert.Equal("\"0\"", Game.Shown(Game.After(Game.Play(zone), "screen"), "Canvas/TopBar/Gems"));
+        Assert.Equal("\"5\"", Game.Shown(Game.After(Game.Play(zone, remoteSettings: "{\"showAdsAfterNewZone\":true}"), "screen"), "Canvas/TopBar/Gems"));
+        Assert.Equal("\"0\"", Game.Shown(Game.After(Game.Play(zone, remoteSettings: "{\"showAdsAfterBossLevels\":true}"), "screen"), "Canvas/TopBar/Gems"));
     }
 
     [Fact]

@@ -73,9 +73,11 @@ public class RuleTests : IClassFixture<SceneFixture>
         hero.Power = BigInt.Create(5);
         new Reward(hero, 10).Payout();
         Assert.Equal(BigInt.Create(5), hero.Power);
-        hero.Power = BigInt.Create(150);
-        new Reward(hero, 10).Payout();
-        Assert.Equal(BigInt.Create(160), hero.Power);
+        // Above 100 the percent is taken of the whole power, and the weapon is saved with it.
+        hero.Power = BigInt.Create(357);
+        new Reward(hero, 100).Payout();
+        Assert.Equal(BigInt.Create(714), hero.Power);
+        Assert.Contains("\"714\"", DataPrefs.LoadJson(hero.id));
         hero.Power = BigInt.Create(0);
         new Reward(hero, 50).Payout();
         Assert.Equal(BigInt.Create(0), hero.Power);
@@ -114,8 +116,7 @@ public class RuleTests : IClassFixture<SceneFixture>
         skill.Purchase();
         Assert.Equal("level money bought ", refusals);
         Assert.True(skill.IsBought);
-        // Above 100 the percent works on whole hundreds: 740 gains 7 * 100.
-        Assert.Equal(power + power / 100 * 100, hero.Power);
+        Assert.Equal(power * 2, hero.Power);
     }
 
     [Fact]
@@ -142,6 +143,14 @@ public class RuleTests : IClassFixture<SceneFixture>
         storm.controller.OnBuyCharge();
         Frames(0.1f);
         Assert.Equal(ModelMagic.States.Wait, storm.CurrentState);
+        // Power Surge doubles damage per second while it runs.
+        user.heroes[1].Purchase();
+        BigInteger dps = user.Dps;
+        ModelMagic surge = MagicList.instance.magics.First(m => m.magicType == MagicType.Powersurge);
+        surge.Run();
+        Assert.Equal(dps * 2, user.Dps);
+        surge.EndRun();
+        Assert.Equal(dps, user.Dps);
     }
 
     [Fact]
@@ -162,6 +171,15 @@ public class RuleTests : IClassFixture<SceneFixture>
         user.Gems.Add(BigInt.Create(500));
         new ShopItemModel("test_double_dpc", BigInt.Create(500), RubyPurchase.DoubleDPC, "t", "d").Purchase();
         Assert.Equal(dpc * 2, user.Dpc);
+        // Each Double Hero Damage doubles the damage per second as it stands.
+        user.heroes[1].Purchase();
+        BigInteger dps = user.Dps;
+        ShopItemModel doubleDps = new ShopItemModel("test_double_dps", BigInt.Create(500), RubyPurchase.DoubleDPS, "t", "d");
+        user.Gems.Add(BigInt.Create(1000));
+        doubleDps.Purchase();
+        Assert.Equal(dps * 2, user.Dps);
+        doubleDps.Purchase();
+        Assert.Equal(dps * 4, user.Dps);
     }
 
     [Fact]
@@ -189,6 +207,8 @@ public class RuleTests : IClassFixture<SceneFixture>
         Assert.False(zone.zoneIsPassed);
         zone.PassNextMonstor();
         Assert.True(zone.zoneIsPassed);
+        // The progress is saved, so the zone built again at the next start is still passed.
+        Assert.True(new ModelZone("test", 400, BigInt.Create(10), new Reward(BigInt.Create(1)), false, ZonesList.instance.testList, ModelZone.Locations.Forest).zoneIsPassed);
         Assert.Equal(1, new ModelZone("boss", 405, BigInt.Create(10), new Reward(BigInt.Create(1)), true, ZonesList.instance.testList, ModelZone.Locations.Forest).monstorsAmount);
     }
 
@@ -209,8 +229,9 @@ public class RuleTests : IClassFixture<SceneFixture>
     public void ModelSavesAndLoadsAsJson()
     {
         ModelMoney money = new ModelMoney("test_money");
-        money.Add(BigInt.Create("12345678901234567890"));
+        // The money earned in all is counted before the save that Add makes.
         money.Spend(BigInt.Create(890));
+        money.Add(BigInt.Create("12345678901234567890"));
         ModelMoney loaded = new ModelMoney("test_money");
         Assert.Equal(BigInt.Create("12345678901234567000"), loaded.Amount);
         Assert.Equal(BigInt.Create("12345678901234567890"), loaded.sumAmount);
