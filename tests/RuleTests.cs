@@ -202,14 +202,15 @@ public class RuleTests : IClassFixture<SceneFixture>
     [Fact]
     public void ZoneIsPassedOnTheKillAfterItsAmount()
     {
-        ModelZone zone = new ModelZone("test", 400, BigInt.Create(10), new Reward(BigInt.Create(1)), false, ZonesList.instance.testList, ModelZone.Locations.Forest);
+        Func<int, bool, ModelZone> build = (lvl, boss) => new ModelZone("test", lvl, BigInt.Create(10), new Reward(BigInt.Create(1)), boss, ZonesList.instance.testList, ModelZone.Locations.Forest);
+        ModelZone zone = build(400, false);
         for (int i = 0; i < zone.monstorsAmount; i++) zone.PassNextMonstor();
         Assert.False(zone.zoneIsPassed);
         zone.PassNextMonstor();
         Assert.True(zone.zoneIsPassed);
         // The progress is saved, so the zone built again at the next start is still passed.
-        Assert.True(new ModelZone("test", 400, BigInt.Create(10), new Reward(BigInt.Create(1)), false, ZonesList.instance.testList, ModelZone.Locations.Forest).zoneIsPassed);
-        Assert.Equal(1, new ModelZone("boss", 405, BigInt.Create(10), new Reward(BigInt.Create(1)), true, ZonesList.instance.testList, ModelZone.Locations.Forest).monstorsAmount);
+        Assert.True(build(400, false).zoneIsPassed);
+        Assert.Equal(1, build(405, true).monstorsAmount);
     }
 
     [Fact]
