@@ -190,8 +190,8 @@ public class Achievement : Model
     /// <param name="amount"></param>
     protected virtual void Check(BigInteger amount)
     {
-        // Strictly greater: reaching exactly the seeking amount does not finish it.
-        if (this.amount < amount)
+        // Greater or equal: reaching exactly the seeking amount finishes it.
+        if (this.amount <= amount)
         {
             Debug.LogError("CHECK: " + SeekingAmount + " : " + amount);
             OnAchivementDone();

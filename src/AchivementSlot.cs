@@ -50,6 +50,7 @@ public class AchivementSlot : MonoBehaviour {
         if (curentAchivement.rewardRecived)
         {
             claimRevard.gameObject.SetActive(false);
+            payOutDone = true;
         }
 
     }
@@ -64,8 +65,8 @@ public class AchivementSlot : MonoBehaviour {
             string temp = (percentage * 100).ToString("F1") + "%";
             currentAndRequestedAmount.text = temp;
 
-            // payOutDone stops the claim button from reappearing every frame after the reward was
-            // taken but before the slot is re-initialised.
+            // payOutDone stops the claim button from reappearing every frame once the reward was
+            // taken, before or after the slot is re-initialised.
             if (curentAchivement.isDone && !payOutDone)
             {
                 progressBar.value = 1;

@@ -33,8 +33,6 @@ public class AchivementsWiev : MonoBehaviour {
         // The template stays inactive; clones come from it, so they must be activated by the
         // scroll view.
         exampleSlot.gameObject.SetActive(false);
-        // CreateSlot also increments noOfItems, so after Start the count is twice the number of
-        // blocks.
         dynamicScroll.noOfItems=User.instance.achivementBlocks.Count;
         foreach (AchivementBlock block in User.instance.achivementBlocks)
         {
@@ -73,7 +71,6 @@ public class AchivementsWiev : MonoBehaviour {
         AchivementSlot temp = go.GetComponent<AchivementSlot>();
         temp.Init(achivementBlock.GetCurrentAchivenet());
         dynamicScroll.AddNewElement(go);
-        dynamicScroll.noOfItems++;
     }
 
     public void  HideAchivementWiew()

@@ -115,7 +115,7 @@ public class CameraMovement : MonoBehaviour {
     {
         iTween.MoveTo(gameObject, lookFromPoint, 0.5f);
         iTween.ValueTo(gameObject, iTween.Hash("from", offset, "to", Vector3.zero, "time", 0.5f, "onupdatetarget", gameObject, "onupdate", "TweenOnUpdateCallBack", "easetype", iTween.EaseType.easeOutQuad));
-        iTween.ValueTo(gameObject, iTween.Hash("from", 106f, "to", 84.4, "time", 0.5f, "onupdatetarget", gameObject, "onupdate", "TweenCameraFielOfWiew", "easetype", iTween.EaseType.easeOutQuad));
+        iTween.ValueTo(gameObject, iTween.Hash("from", 106f, "to", 84.4f, "time", 0.5f, "onupdatetarget", gameObject, "onupdate", "TweenCameraFielOfWiew", "easetype", iTween.EaseType.easeOutQuad));
     }
 
     void TweenCameraFielOfWiew(float field)

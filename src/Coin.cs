@@ -26,9 +26,7 @@ public class Coin : MonoBehaviour {
 
     void Start()
     {
-        // Random.Range with int arguments excludes the upper bound, so horizontal force is only -1
-        // or 0.
-        GetComponent<Rigidbody2D>().AddForce(new Vector2(Random.Range(-1, 1), Random.Range(0.5f, 1)) * thoughForce);
+        GetComponent<Rigidbody2D>().AddForce(new Vector2(Random.Range(-1f, 1f), Random.Range(0.5f, 1)) * thoughForce);
         target = DropOutManager.instance.coinsTarget;
 
     }

@@ -637,7 +637,7 @@ public class DataPrefs : MonoBehaviour
     [ContextMenu("SpriteTest")]
     public void SpriteTest()
     {
-        s = (Sprite)Resources.Load("skill-icons_4");
+        s = Resources.Load<Sprite>("skill-icons_4");
     }
 
     [ContextMenu("Log all model stuff")]

@@ -42,11 +42,11 @@ public class HeroList
 			new ModelSkill("yellow_slime_skill_3", 75,"8.00E+05",new Reward(150))
 		};
 		ModelSkill[] bsmodelSkills = {
-			new ModelSkill("black_slime_skill_0", 10,"2500",new Reward(100)),
-			new ModelSkill("black_slime_skill_1", 25,"6250",new Reward(100)),
-			new ModelSkill("black_slime_skill_2", 50,"25000",new Reward(100)),
-			new ModelSkill("black_slime_skill_3", 75,"2.00E+05",new Reward(BigInt.Create(),BigInt.Create(),25, 0)),
-			new ModelSkill("black_slime_skill_4", 100,"2.00E+06",new Reward(0.5f))
+			new ModelSkill("black_slime_skill_0", 10,"40000",new Reward(100)),
+			new ModelSkill("black_slime_skill_1", 25,"1.00E+05",new Reward(100)),
+			new ModelSkill("black_slime_skill_2", 50,"4.00E+05",new Reward(100)),
+			new ModelSkill("black_slime_skill_3", 75,"3.20E+06",new Reward(BigInt.Create(),BigInt.Create(),25, 0)),
+			new ModelSkill("black_slime_skill_4", 100,"3.20E+07",new Reward(0.5f))
 		};
 		ModelSkill[] csmodelSkills = {
 			new ModelSkill("croco_slime_skill_0", 10,"2.00E+05",new Reward(BigInt.Create(),BigInt.Create(),20, 0)),
@@ -106,7 +106,7 @@ public class HeroList
 			new ModelSkill("red_rabbit_slime_skill_2", 50,"5.00E+12",new Reward(100)),
 			new ModelSkill("red_rabbit_slime_skill_3", 75,"4.00E+13",new Reward(150)),
 			new ModelSkill("red_rabbit_slime_skill_4", 100,"4.00E+14",new Reward(150)),
-			new ModelSkill("red_rabbit_slime_skill_5", 125,"4.00E+15",new Reward(MagicType.Energize))
+			new ModelSkill("red_rabbit_slime_skill_5", 125,"2.00E+15",new Reward(MagicType.Energize))
 		};
 		ModelSkill[] csmodelSkills3 = {
 			new ModelSkill("raccoon_slime_skill_0", 10,"4.50E+12",new Reward(100)),
@@ -121,7 +121,7 @@ public class HeroList
 			new ModelSkill("purple_hair_slime_skill_2", 50,"4.00E+14",new Reward(25d)),
 			new ModelSkill("purple_hair_slime_skill_3", 75,"3.20E+15",new Reward(25d)),
 			new ModelSkill("purple_hair_slime_skill_4", 100,"3.20E+16",new Reward(MagicType.GoldenClicks)),
-			new ModelSkill("purple_hair_slime_skill_5", 100,"1.60E+17",new Reward(0.5f))
+			new ModelSkill("purple_hair_slime_skill_5", 125,"1.60E+17",new Reward(0.5f))
 		};
 		ModelSkill[] rhmodelSkills = {
 			new ModelSkill("rose_hair_slime_skill_0", 10,"3.60E+14",new Reward(100)),

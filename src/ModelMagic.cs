@@ -168,9 +168,10 @@ public class ModelMagic : Model
     /// </summary>
     public void Reload()
     {
-        // Recharges the spell cast before this one, not this one; priveusMagic is null until some
-        // spell has run.
-        priveusMagic.ChargeTill = ServerTime.instance.Time;
+        // Recharges the spell cast before this one, not this one; before any spell has run there is
+        // none to recharge.
+        if (priveusMagic != null)
+            priveusMagic.ChargeTill = ServerTime.instance.Time;
     }
 
     /// <summary>
@@ -197,8 +198,10 @@ public class ModelMagic : Model
         switch (magicType)
         {
             case MagicType.DoubleMoney:
-                // The double-money effect applies only when the rewarded ad pays out.
-                UnityAds.insatance.ShowRewardedAd(new Reward(() => { DoubleMoney(); }));
+                // The double-money effect applies only when the rewarded ad pays out, with the
+                // scaler of this cast, which Run resets below before the ad may have finished.
+                int adScaler = scaler;
+                UnityAds.insatance.ShowRewardedAd(new Reward(() => { scaler = adScaler; DoubleMoney(); }));
                 break;
 
             case MagicType.Clickstorm:
@@ -259,9 +262,7 @@ public class ModelMagic : Model
                 break;
 
             case MagicType.Powersurge:
-                // Powersurge ends by setting the scale to the current scaler, which is 1 unless
-                // Energize is active.
-                User.instance.DoubleDPSPowersurgeMagicScale = scaler;
+                User.instance.DoubleDPSPowersurgeMagicScale = 1;
                 break;
 
             case MagicType.GoldenClicks:
@@ -292,8 +293,7 @@ public class ModelMagic : Model
                 break;
 
             case MagicType.Powersurge:
-                // Unlike EndRun, the defaults set Powersurge to twice the scaler.
-                User.instance.DoubleDPSPowersurgeMagicScale = 2 * scaler;
+                User.instance.DoubleDPSPowersurgeMagicScale = 1;
                 break;
 
             case MagicType.GoldenClicks:

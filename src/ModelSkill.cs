@@ -125,11 +125,9 @@ public class ModelSkill : Model
         Name = id + "_name";
         Description = id + "_description";
         LevelToActive = levelToActive;
-        // This parsed price is overwritten by the fixed price of 10 two lines below.
         string c = CSVParser.EStringToBigIntergerString(priceString.ToLower());
         Price = BigInt.Create(c);
         RewardValue = reward;
-        Price = BigInt.Create("10");
         RewardValue = reward;
         MoneyType = User.instance.Money;
         this.id = id;

@@ -28,10 +28,9 @@ public class ModelWeaponUnitClick : ModelWeapon
         {
             item.Weapon = this;
             item.RewardValue.WeaponToUpgrade = this;
-            // Mathf.Pow's float result is cast to int, so the multiplier is 1 until 1.05^level
-            // reaches 2, near level 15. The field baseCost here is still the default 10, not the
-            // constructor's.
-            item.Price = baseCost * (int)Mathf.Pow(1.05f, item.LevelToActive);
+            // baseCost times 1.05^level, the multiplier kept to two decimals: 16 at level 10 for a
+            // base cost of 10.
+            item.Price = baseCost * (int)(Mathf.Pow(1.05f, item.LevelToActive) * 100) / 100;
             Skills.Add(item);
         }
         // Load runs after the defaults, so saved level, cost and power replace them.

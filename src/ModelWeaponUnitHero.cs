@@ -18,9 +18,8 @@ public class ModelWeaponUnitHero : ModelWeapon
         {
             item.Weapon = this;
             item.RewardValue.WeaponToUpgrade = this;
-            // Same price rule as click weapons: baseCost times a multiplier cut down to a whole
-            // number.
-            item.Price = baseCost * (int)Mathf.Pow(1.05f, item.LevelToActive);
+            // Same price rule as click weapons: baseCost times 1.05^level, kept to two decimals.
+            item.Price = baseCost * (int)(Mathf.Pow(1.05f, item.LevelToActive) * 100) / 100;
             Skills.Add(item);
         }
         // Load must come after the constructor values so the save wins.

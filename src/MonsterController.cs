@@ -36,10 +36,10 @@ public class MonsterController : MonoBehaviour
 
                 BigInteger temp = BigInt.Create(User.instance.MagicGoldenClicks);
 
-                // For rewards above 100, temp is multiplied by temp / 100 using integer division,
-                // e.g. 250 becomes 250 * 2 = 500.
+                // For rewards above 100, temp is multiplied by the reward / 100 using integer
+                // division, e.g. a reward of 250 doubles it.
                 if (money > 100)
-                    temp *= temp / 100;
+                    temp *= money / 100;
 
                 new Reward(temp).Payout();
                 DropOutManager.instance.CreateCoins(temp, ZonesList.instance.GetCurrentZone().currentMonstor.View.transform.position);

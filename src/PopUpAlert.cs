@@ -28,7 +28,7 @@ public class PopUpAlert : PopUp
 		CanvasGroup component = GetComponent<CanvasGroup>();
 		float from = component.alpha;
 		float to = 0f;
-		iTween.ValueTo(base.gameObject, iTween.Hash("from", from, "to", to, "time", fadeOutDelay, "onupdatetarget", base.gameObject, "onupdate", "TweenAlphaCallback", "easetype", iTween.EaseType.easeOutQuad));
+		iTween.ValueTo(base.gameObject, iTween.Hash("from", from, "to", to, "time", fadeOutTime, "onupdatetarget", base.gameObject, "onupdate", "TweenAlphaCallback", "easetype", iTween.EaseType.easeOutQuad));
 	}
 
 	public void Appear()

@@ -56,7 +56,7 @@ public class PopUpText : MonoBehaviour {
     {
         if (fadeOut)
         {
-            if (text.color.a < 1f)
+            if (text.canvasRenderer.GetAlpha() <= 0f)
             {
                 Destroy(gameObject);
             }

@@ -126,9 +126,8 @@ public class Reward: Model
         if (Money != new BigInteger ()) {
             BigInteger percentHolder = BigInt.Create ();
             if (User.instance.IncreseAllGoldFoundPersent > 0) {
-                // Integer division happens first, so any Money below 100 gives no bonus: 250 gold
-                // at 10% gives 250/100*10 = 20, not 25.
-                percentHolder = Money/100 * User.instance.IncreseAllGoldFoundPersent;
+                // Multiplied before the integer division: 250 gold at 10% gives 25.
+                percentHolder = Money * User.instance.IncreseAllGoldFoundPersent / 100;
             }
             // Base money is multiplied by MagicDoubleMoneyScale but the percent bonus is not; a
             // scale of 0 leaves only the bonus.
@@ -166,12 +165,11 @@ public class Reward: Model
 
         if (IncreasingClickDemageOfTotalDpsInPercent > 0) {
 
-            // Converts the percent into a divisor, truncated to int: 10% gives 100/10 = 10, so
-            // Dps/10 is added; 30% gives 3, so a third is added, not 30%. A percent above 100
-            // makes count 0.
-            int count = (int)(100/IncreasingClickDemageOfTotalDpsInPercent);
+            // The percent in hundredths, so fractions count: 0.5% of Dps adds Dps * 50 / 10000, and
+            // 150% adds one and a half times Dps.
+            int count = (int)(IncreasingClickDemageOfTotalDpsInPercent * 100);
 
-            BigInteger currentPercentage = (User.instance.Dps / count);
+            BigInteger currentPercentage = (User.instance.Dps * count / 10000);
             User.instance.DoubleDPCAmount += currentPercentage;
         }
 

@@ -31,8 +31,6 @@ public class SkilSlotWiev : MonoBehaviour
 
 
 
-        // Not removed in UnsubsribeFromAllEvents, so this handler stays on the model after the
-        // panel closes.
         modelSkill.OnValUpdate += UpdateValues;
 
         lvlUpButton.onClick.AddListener(
@@ -109,6 +107,7 @@ public class SkilSlotWiev : MonoBehaviour
             this.modelSkill.OnNotEnoughMoney -= ShowErrorMoney;
             this.modelSkill.OnLowLevel -= ShowErrorLvl;
             this.modelSkill.OnAlreadyBought -= ShowErrorBoughtAlready;
+            this.modelSkill.OnValUpdate -= UpdateValues;
             this.modelSkill.Slot = null;
             SkilWiev.instance.closeButton.onClick.RemoveListener(UnsubsribeFromAllEvents);
         }

@@ -41,12 +41,14 @@ public class Tutorial : MonoBehaviour
     void Start()
     {
         // Saved per type under the enum name. FromJsonOverwrite puts the saved public fields back
-        // onto this component, including isPassed and stateIndex. On first run the defaults are
-        // saved.
+        // onto this component, including isPassed and stateIndex; the arrow prefab is kept, since a
+        // saved object reference belongs to an earlier session. On first run the defaults are saved.
         string json = DataPrefs.LoadJson(type.ToString());
         if (json != null)
         {
+            GameObject arrowPrefab = arrow;
             JsonUtility.FromJsonOverwrite(json, this);
+            arrow = arrowPrefab;
         }
         else
         {

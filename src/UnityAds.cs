@@ -14,6 +14,7 @@ public class UnityAds : MonoBehaviour {
         if (insatance != null)
         {
             Destroy(gameObject);
+            return;
         }
 
         insatance = this;
@@ -24,6 +25,8 @@ public class UnityAds : MonoBehaviour {
 
         #if UNITY_ANDROID
          theGameID=androidGameId;
+        #elif UNITY_IOS
+         theGameID=iosGameId;
         #endif
         if (string.IsNullOrEmpty(theGameID))
         {
@@ -69,7 +72,7 @@ public class UnityAds : MonoBehaviour {
 
     public void ShowRewardedAdSkipble(Reward reward)
     {
-        ShowRewardedAd(reward, "rewardedVideo");
+        ShowRewardedAd(reward, "video");
     }
 
     public void ShowRewardedAd(Reward reward, string zone)

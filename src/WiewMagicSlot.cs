@@ -111,9 +111,9 @@ public class WiewMagicSlot : MonoBehaviour
 
     private string FormatSeconds(int seconds)
     {
-        // Hours are shown only above 3600 seconds. For example, 3725 gives "01:02:05" and 125
+        // Hours are shown from 3600 seconds on. For example, 3725 gives "01:02:05" and 125
         // gives "02:05".
-        if (seconds > 3600) return String.Format("{0:00}:{1:00}:{2:00}", seconds / 3600, (seconds / 60) % 60, seconds % 60);
+        if (seconds >= 3600) return String.Format("{0:00}:{1:00}:{2:00}", seconds / 3600, (seconds / 60) % 60, seconds % 60);
         return String.Format("{0:00}:{1:00}", (seconds / 60) % 60, seconds % 60);
     }
 }

@@ -220,8 +220,9 @@ public class ZonesList : MonoBehaviour
     }
 
     public void SwitchToTheNextZoneIfPossible() {
-        // Moves on only after the current zone is passed. Otherwise it just logs.
-        if (zones[ZoneIndex].zoneIsPassed) {
+        // Moves on only after the current zone is passed and when a next zone exists. Otherwise it
+        // just logs.
+        if (zones[ZoneIndex].zoneIsPassed && ZoneIndex < zones.Count - 1) {
             ZoneIndex++;
 
             LoadNextMonstor();
@@ -327,9 +328,9 @@ public class ZonesList : MonoBehaviour
 
             RaycastHit testInvisibleObjects;
             // A hit on a ray from the camera marker can send the loop round for another spot.
-            if (Physics.Raycast(cameraEnd.transform.position, newMonstor.transform.position, out testInvisibleObjects, 10f) && newMonstor != null) {
+            if (Physics.Raycast(cameraEnd.transform.position, newMonstor.transform.position - cameraEnd.transform.position, out testInvisibleObjects, 10f) && newMonstor != null) {
                 try {
-                    if (hit.collider.gameObject != newMonstor)
+                    if (testInvisibleObjects.collider.gameObject != newMonstor)
                         placed = false;
                 }
                 catch {

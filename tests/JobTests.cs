@@ -315,6 +315,9 @@ public class JobTests
         Assert.Contains("\\nRecharging: 09:58", Game.Shown(charging, Magic + "[1]/Description"));
         Assert.Equal("\"9,200\"", Game.Shown(ready, "Canvas/TopBar/Gems"));
         Assert.DoesNotContain("\\n", Game.Shown(ready, Magic + "[1]/Description"));
+        // Golden taps on a boss worth 405 gold pay the 2 golden clicks times 4.
+        string golden = Game.Play("tap;screen", Game.Prepared("UserData", "{\"maxZone\":9,\"magicGoldenClicks\":2}"));
+        Assert.Equal("\"8\"", Game.Shown(Game.After(golden, "screen"), "Canvas/TopBar/Money"));
     }
 
     [Fact]
@@ -374,5 +377,10 @@ public class JobTests
         Assert.Equal("\"2\"", Game.Shown(next, "Canvas/TopBar/Gems"));
         Assert.Equal("\"Saver II\"", Game.Shown(next, slot + "[0]/Title"));
         Assert.Equal("\"Claim 3\"", Game.Shown(next, slot + "[0]/ClaimButton/Reward"));
+        // When every tier is claimed, the last one shows no claim button.
+        const string claimed = "{\"isDone\":true,\"rewardRecived\":true}";
+        string all = Game.Play("click Canvas/TopBar/AchievementsButton;wait 0.1;screen", Game.Prepared("a_gold_0", claimed, "a_gold_1", claimed, "a_gold_2", claimed, "a_gold_3", claimed));
+        Assert.Equal("\"Saver IV\"", Game.Shown(Game.After(all, "screen"), slot + "[0]/Title"));
+        Assert.Null(Game.Shown(Game.After(all, "screen"), slot + "[0]/ClaimButton"));
     }
 }

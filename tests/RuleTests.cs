@@ -67,7 +67,7 @@ public class RuleTests : IClassFixture<SceneFixture>
         new Reward(BigInt.Create(250)).Payout();
         user.MagicDoubleMoneyScale = 1;
         user.IncreseAllGoldFoundPersent = 0;
-        Assert.Equal(before + 520, user.Money.Amount);
+        Assert.Equal(before + 525, user.Money.Amount);
 
         ModelWeaponUnitHero hero = user.heroes[6];
         hero.Power = BigInt.Create(5);
@@ -82,9 +82,14 @@ public class RuleTests : IClassFixture<SceneFixture>
         new Reward(hero, 50).Payout();
         Assert.Equal(BigInt.Create(0), hero.Power);
 
+        // A share of damage per second is added to tap damage: 30% of it, and 150% too.
+        Rich();
+        user.heroes[5].Purchase();
         BigInteger dpc = user.DoubleDPCAmount;
         new Reward(30f).Payout();
-        Assert.Equal(dpc + user.Dps / 3, user.DoubleDPCAmount);
+        Assert.Equal(dpc + user.Dps * 3 / 10, user.DoubleDPCAmount);
+        new Reward(150f).Payout();
+        Assert.Equal(dpc + user.Dps * 3 / 10 + user.Dps * 3 / 2, user.DoubleDPCAmount);
 
         new Reward(25d).Payout();
         Assert.Equal(25, user.IncreseAllGoldFoundPersent);
@@ -117,6 +122,13 @@ public class RuleTests : IClassFixture<SceneFixture>
         Assert.Equal("level money bought ", refusals);
         Assert.True(skill.IsBought);
         Assert.Equal(power * 2, hero.Power);
+        // Prices grow from the weapon's cost by 1.05 a level, and the sixth skill opens at 125.
+        Assert.Equal(BigInt.Create(16), user.clicks[0].Skills[0].Price);
+        Assert.Equal(125, user.heroes[14].Skills[5].LevelToActive);
+        // Closing the panel leaves no slot listening to its skill.
+        SkilWiev.instance.ShowSkillWiew(hero);
+        SkilWiev.instance.closeButton.onClick.Invoke();
+        skill.OnValueUpdate();
     }
 
     [Fact]
@@ -151,6 +163,16 @@ public class RuleTests : IClassFixture<SceneFixture>
         Assert.Equal(dps * 2, user.Dps);
         surge.EndRun();
         Assert.Equal(dps, user.Dps);
+        // It ends, and its defaults start, at 1 even while Energize waits for the next spell.
+        surge.Run();
+        MagicList.instance.magics.First(m => m.magicType == MagicType.Energize).Run();
+        surge.EndRun();
+        Assert.Equal(dps, user.Dps);
+        surge.SetDefaults();
+        Assert.Equal(dps, user.Dps);
+        // Reload cast before any other spell has nothing to recharge.
+        ModelMagic.priveusMagic = null;
+        MagicList.instance.magics.First(m => m.magicType == MagicType.Reload).Run();
     }
 
     [Fact]
@@ -195,6 +217,7 @@ public class RuleTests : IClassFixture<SceneFixture>
         ach.PayReward();
         Assert.Equal(gems + 7, user.Gems.Amount);
         Assert.True(ach.rewardRecived);
+        Assert.Equal(user.achivementBlocks.Count, AchivementsWiev.instance.dynamicScroll.noOfItems);
         Assert.Equal(0.25f, BigInt.GetPersnet(BigInt.Create(1000), BigInt.Create(250)));
         Assert.Equal(0.1f, BigInt.GetPersnet(BigInt.Create("100000000"), BigInt.Create("10000000")), 5);
     }

@@ -59,6 +59,13 @@ namespace UnityEngine
         public float alpha = 1f;
         public bool interactable = true;
     }
+
+    /// <summary>The color a graphic is drawn with on top of its own; a cross-fade changes this one, not the graphic's.</summary>
+    public class CanvasRenderer
+    {
+        internal Color color = Color.white;
+        public float GetAlpha() { return color.a; }
+    }
 }
 
 namespace UnityEngine.UI
@@ -75,16 +82,18 @@ namespace UnityEngine.UI
         Color fadeFrom, fadeTo;
         float fadeTime, fadeElapsed = -1f;
         bool fadeIgnoresTimeScale;
+        readonly CanvasRenderer m_CanvasRenderer = new CanvasRenderer();
+        public CanvasRenderer canvasRenderer { get { return m_CanvasRenderer; } }
 
-        /// <summary>Fades the color (or only its alpha) to targetColor over duration seconds.</summary>
+        /// <summary>Fades the canvas renderer's color (or only its alpha) to targetColor over duration seconds.</summary>
         public void CrossFadeColor(Color targetColor, float duration, bool ignoreTimeScale, bool useAlpha)
         {
-            fadeFrom = m_Color;
-            fadeTo = useAlpha ? targetColor : new Color(targetColor.r, targetColor.g, targetColor.b, m_Color.a);
+            fadeFrom = m_CanvasRenderer.color;
+            fadeTo = useAlpha ? targetColor : new Color(targetColor.r, targetColor.g, targetColor.b, fadeFrom.a);
             fadeTime = duration;
             fadeElapsed = 0f;
             fadeIgnoresTimeScale = ignoreTimeScale;
-            if (duration <= 0) { m_Color = fadeTo; fadeElapsed = -1f; }
+            if (duration <= 0) { m_CanvasRenderer.color = fadeTo; fadeElapsed = -1f; }
         }
 
         void Update()
@@ -92,7 +101,7 @@ namespace UnityEngine.UI
             if (fadeElapsed < 0) return;
             fadeElapsed += fadeIgnoresTimeScale ? Time.unscaledDeltaTime : Time.deltaTime;
             float k = Mathf.Clamp01(fadeElapsed / fadeTime);
-            m_Color = Color.Lerp(fadeFrom, fadeTo, k);
+            m_CanvasRenderer.color = Color.Lerp(fadeFrom, fadeTo, k);
             if (k >= 1f) fadeElapsed = -1f;
         }
     }

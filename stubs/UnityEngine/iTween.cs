@@ -63,7 +63,8 @@ public class iTween : MonoBehaviour
     public static void ValueTo(GameObject target, Hashtable args)
     {
         object from = args["from"], to = args["to"];
-        if (!(from is Vector3)) { from = Convert.ToSingle(from); to = Convert.ToSingle(to); }
+        // A float tween unboxes both ends as floats, as the script does: a double end throws.
+        if (!(from is Vector3)) { from = (float)from; to = (float)to; }
         iTween tween = Launch(target, "value:" + args["onupdate"], from, to, args, true);
         tween.updateTarget = (args["onupdatetarget"] as GameObject) ?? target;
         tween.onUpdate = (string)args["onupdate"];
