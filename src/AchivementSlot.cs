@@ -62,8 +62,7 @@ public class AchivementSlot : MonoBehaviour {
             // Percentage is a 0..1 fraction, for example 250 of 1000 gives 0.25, shown as "25.0%"
             // and used directly as the slider value.
             float percentage = BigInt.GetPersnet(curentAchivement.seekingAmount, curentAchivement.CurrentAmount);
-            string temp = (percentage * 100).ToString("F1") + "%";
-            currentAndRequestedAmount.text = temp;
+            currentAndRequestedAmount.text = (percentage * 100).ToString("F1") + "%";
 
             // payOutDone stops the claim button from reappearing every frame once the reward was
             // taken, before or after the slot is re-initialised.
@@ -72,8 +71,7 @@ public class AchivementSlot : MonoBehaviour {
                 progressBar.value = 1;
                 progressBar.gameObject.SetActive(false);
                 claimRevard.gameObject.SetActive(true);
-                string temp3 = ScriptLocalization.Get("r/button_ach_grab_reward");
-                rewardTextOnButton.text = temp3.Replace("znachenieNagradi",curentAchivement.reward.Gems.ToStringWithCommas());
+                rewardTextOnButton.text = ScriptLocalization.Get("r/button_ach_grab_reward").Replace("znachenieNagradi",curentAchivement.reward.Gems.ToStringWithCommas());
                 if (!achivementCompliedSoundPlayed)
                 {
                     SoundManger.inst.OnAchivementComplite();

@@ -68,8 +68,7 @@ public class AchivementsWiev : MonoBehaviour {
     public void CreateSlot(AchivementBlock achivementBlock)
     {
         GameObject go = GameObject.Instantiate(exampleSlot.gameObject);
-        AchivementSlot temp = go.GetComponent<AchivementSlot>();
-        temp.Init(achivementBlock.GetCurrentAchivenet());
+        go.GetComponent<AchivementSlot>().Init(achivementBlock.GetCurrentAchivenet());
         dynamicScroll.AddNewElement(go);
     }
 

@@ -12,8 +12,7 @@ public class CFX_ShurikenThreadFix : MonoBehaviour
 	private void OnEnable()
 	{
 		systems = GetComponentsInChildren<ParticleSystem>();
-		ParticleSystem[] array = systems;
-		foreach (ParticleSystem particleSystem in array)
+		foreach (ParticleSystem particleSystem in systems)
 		{
 			particleSystem.enableEmission = false;
 		}
@@ -23,8 +22,7 @@ public class CFX_ShurikenThreadFix : MonoBehaviour
 	private IEnumerator WaitFrame()
 	{
 		yield return null;
-		ParticleSystem[] array = systems;
-		foreach (ParticleSystem particleSystem in array)
+		foreach (ParticleSystem particleSystem in systems)
 		{
 			particleSystem.enableEmission = true;
 			particleSystem.Play(true);

@@ -673,8 +673,7 @@ public class DataPrefs : MonoBehaviour
     [ContextMenu("ConverEString")]
     public void ConverEString()
     {
-        string num = CSVParser.EStringToBigIntergerString(estring);
-        result = BigInt.AddCommas(num);
+        result = BigInt.AddCommas(CSVParser.EStringToBigIntergerString(estring));
     }
 
     [ContextMenu("ConverEStringArray")]

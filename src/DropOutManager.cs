@@ -53,12 +53,12 @@ public class DropOutManager : MonoBehaviour {
     {
         // The int overload of Random.Range excludes the maximum, so every list entry can be
         // chosen; an empty list throws.
-        GameObject effect = Instantiate(hitEffects[Random.Range(0, hitEffects.Count)], pos, Quaternion.identity, transform);
+        Instantiate(hitEffects[Random.Range(0, hitEffects.Count)], pos, Quaternion.identity, transform);
     }
 
     public void ShowRandomDeathEffect(Vector3 pos)
     {
-        GameObject effect = Instantiate(deathEffects[Random.Range(0, deathEffects.Count)], pos, Quaternion.identity, transform);
+        Instantiate(deathEffects[Random.Range(0, deathEffects.Count)], pos, Quaternion.identity, transform);
     }
 
     public void ShowGemParticle(Vector3 pos,int amount)

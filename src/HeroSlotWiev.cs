@@ -76,7 +76,6 @@ public class HeroSlotWiev : MonoBehaviour {
 		POW= (weaponModel  is  ModelWeaponUnitHero)? ScriptLocalization.r.text_DPS  : ScriptLocalization.r.text_DPT  ;
 
         name.text=ScriptLocalization.Get("r/"+weaponModel.Name);
-        string description = ScriptLocalization.Get("r/" + weaponModel.Description);
 		lvl.text="LVL "+weaponModel.Lvl.ToString() ;
 		power.text=POW+ weaponModel.Power.ToStringWithCommas();
         string lvlUp = ScriptLocalization.Get("r/text_lvl_up");

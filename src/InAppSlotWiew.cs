@@ -19,8 +19,6 @@ public class InAppSlotWiew : MonoBehaviour {
 		// key numbering; InAppWiew.instance must already exist.
 		title.text=I2.Loc.ScriptLocalization.Get(string.Format("r/purchase_{0}_title", InAppWiew.instance.slots.IndexOf(this).ToString()));
 		
-		var temp = string.Format("r/purchase_{0}_title", InAppWiew.instance.slots.IndexOf(this).ToString());
-		var te2 = I2.Loc.ScriptLocalization.Get(temp);
 		desc.text = I2.Loc.ScriptLocalization.Get(string.Format("r/purchase_{0}_desc", InAppWiew.instance.slots.IndexOf(this).ToString()));
         // Store-formatted price, including currency.
         price.text = product.metadata.localizedPriceString;

@@ -125,8 +125,7 @@ public class ModelSkill : Model
         Name = id + "_name";
         Description = id + "_description";
         LevelToActive = levelToActive;
-        string c = CSVParser.EStringToBigIntergerString(priceString.ToLower());
-        Price = BigInt.Create(c);
+        Price = BigInt.Create(CSVParser.EStringToBigIntergerString(priceString.ToLower()));
         RewardValue = reward;
         RewardValue = reward;
         MoneyType = User.instance.Money;

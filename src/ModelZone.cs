@@ -164,8 +164,7 @@ public class ModelZone : Model
             ZonesList.instance.SwitchToTheNextZoneIfPossible();
 
             // The notice is based on the zone after switching.
-            string str = ZonesList.instance.GetCurrentZone().bossLevel ? "Boss" : I2.Loc.ScriptLocalization.Get("r/popup_new_zone");
-            PopUpManager.instance.CreateNewNotification(str);
+            PopUpManager.instance.CreateNewNotification(ZonesList.instance.GetCurrentZone().bossLevel ? "Boss" : I2.Loc.ScriptLocalization.Get("r/popup_new_zone"));
         }
         else if (bossLevel && !zoneIsPassed)
         {

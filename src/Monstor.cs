@@ -89,10 +89,6 @@ public class Monstor : MonoBehaviour {
 		if (demage>0 && demageType==Demage.PC)
 		{
 			needToPlayHitAnimation=true;
-            var pos = this.transform.position;
-            // Pushes the position onto a fixed depth plane, though newText is not positioned with
-            // it here.
-            pos.z = 5;
             DemageText newText= Instantiate(DropOutManager.instance.dmgText);
             newText.ShowDemageText("-"+demage.ToStringWithCommas());
             SoundManger.inst.OnPunch();

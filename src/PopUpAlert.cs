@@ -25,10 +25,7 @@ public class PopUpAlert : PopUp
 	public void TweenAndDestroy()
 	{
 		// Requires a CanvasGroup on this object.
-		CanvasGroup component = GetComponent<CanvasGroup>();
-		float from = component.alpha;
-		float to = 0f;
-		iTween.ValueTo(base.gameObject, iTween.Hash("from", from, "to", to, "time", fadeOutTime, "onupdatetarget", base.gameObject, "onupdate", "TweenAlphaCallback", "easetype", iTween.EaseType.easeOutQuad));
+		iTween.ValueTo(gameObject, iTween.Hash("from", GetComponent<CanvasGroup>().alpha, "to", 0f, "time", fadeOutTime, "onupdatetarget", gameObject, "onupdate", "TweenAlphaCallback", "easetype", iTween.EaseType.easeOutQuad));
 	}
 
 	public void Appear()

@@ -19,10 +19,9 @@ public class RubySlotWiew : MonoBehaviour
     {
         this.title.text = I2.Loc.ScriptLocalization.Get("r/"+title);
         description.text = I2.Loc.ScriptLocalization.Get("r/" + desc);
-        string stringTest = I2.Loc.ScriptLocalization.Get("r/shop_button_text");
         // The localized text carries a literal "\n" escape and the placeholder "cenavKristalah",
         // which is swapped for the model price with commas.
-        this.priceText.text = stringTest.Replace("\\n", "\n").Replace("cenavKristalah", model.priceRuby.ToStringWithCommas());
+        this.priceText.text = I2.Loc.ScriptLocalization.Get("r/shop_button_text").Replace("\\n", "\n").Replace("cenavKristalah", model.priceRuby.ToStringWithCommas());
         this.rubyPurchaseType = rubyPurchaseType;
         // Each Init call adds another Purchase listener.
         buyButton.onClick.AddListener(()=> {

@@ -232,7 +232,7 @@ public class Tutorial : MonoBehaviour
                 return;
             }
 
-            arrowInstance = Instantiate(arrow) as GameObject;
+            arrowInstance = Instantiate(arrow);
             arrowInstance.transform.parent = transform;
             arrowInstance.AddComponent<TutorialStep>()
              .InitButton(buttonStowAt, side);

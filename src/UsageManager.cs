@@ -58,23 +58,12 @@ public class UsageManager : MonoBehaviour
     void DoPost(string json)
     {
         // The request body is a byte array, so the WWW below sends it as a POST.
-        string urlFunction = url;
-
-        string myAccessKey = "myAccessKey";
-        string mySecretKey = "mySecretKey";
-
-        string authInfo;
-
-        Dictionary<string, string> headers = new Dictionary<string, string>();
-        authInfo = myAccessKey + ":" + mySecretKey;
-        authInfo = System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(authInfo));
-
         // Single quotes become double quotes before the text is encoded as UTF-8.
         json = json.Replace("'", "\"");
 
         byte[] jsonToSend = new System.Text.UTF8Encoding().GetBytes(json);
 
-        WWW request = new WWW(urlFunction, jsonToSend);
+        WWW request = new WWW(url, jsonToSend);
 
         StartCoroutine(WaitForRequest(request));
 
