@@ -9,6 +9,6 @@ public class CFX2_AutoRotate : MonoBehaviour
 
 	private void Update()
 	{
-		base.transform.Rotate(speed * Time.deltaTime);
+		transform.Rotate(speed * Time.deltaTime);
 	}
 }

@@ -15,7 +15,7 @@ public class ImageFactory : MonoBehaviour
         RubiesOff,
     }
 
-    public System.Collections.Generic.List<UnityEngine.Sprite> sprites = new System.Collections.Generic.List<UnityEngine.Sprite>();
+    public List<Sprite> sprites = new List<Sprite>();
 
     public string[] heroIds =
     {

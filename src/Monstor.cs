@@ -79,7 +79,7 @@ public class Monstor : MonoBehaviour {
         }
         // Changes sharedMaterial, so every renderer using that material gets the texture.
         meshRend.GetComponent<Renderer>().sharedMaterial.mainTexture=skins[indexOfSkins];
-        this.gameObject.name= skins[indexOfSkins].name;
+        gameObject.name= skins[indexOfSkins].name;
         skinIndex=indexOfSkins;
     }
 
@@ -114,7 +114,7 @@ public class Monstor : MonoBehaviour {
             isDeadAnimationPlayed = true;
             StartCoroutine(DeathDelay(1));
             // Coins and effects spawn once, at the moment the death animation starts.
-            DropOutManager.instance.CreateCoins(model.Reward.Money, this.transform.position); 
+            DropOutManager.instance.CreateCoins(model.Reward.Money, transform.position); 
             DropOutManager.instance.ShowRandomDeathEffect(transform.position);
         }
         if (needToPlayHitAnimation &!isDeadAnimationPlayed)

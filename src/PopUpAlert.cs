@@ -30,7 +30,7 @@ public class PopUpAlert : PopUp
 
 	public void Appear()
 	{
-		iTween.ScaleFrom(base.gameObject, Vector3.one * 1.5f, 0.5f);
+		iTween.ScaleFrom(gameObject, Vector3.one * 1.5f, 0.5f);
 	}
 
 	private void TweenAlphaCallback(float alpha)
@@ -40,6 +40,6 @@ public class PopUpAlert : PopUp
 
 	private void Destroy()
 	{
-		Object.Destroy(base.gameObject);
+		Object.Destroy(gameObject);
 	}
 }

@@ -11,7 +11,7 @@ public class ScrollItem : MonoBehaviour
 	public void OnRemoveMe()
 	{
 		// Removed immediately so the size recalculated next no longer counts this item.
-		Object.DestroyImmediate(base.gameObject);
+		Object.DestroyImmediate(gameObject);
 		dynamicScrollView.SetContentWidthAndHeight();
 	}
 }

@@ -24,7 +24,7 @@ public class ToggleOfHeathyMan : MonoBehaviour {
         {
             isOn=value;
             // GetComponent is called on each set; the image field is never assigned.
-            this.GetComponent<Image>().sprite=isOn? on:off;
+            GetComponent<Image>().sprite=isOn? on:off;
         }
     }
 

@@ -40,7 +40,7 @@ public class UsageManager : MonoBehaviour
     {
         data = new CommonGameDataRequest();
 
-        data.id = this.GameId;
+        data.id = GameId;
         data.bundle = Application.identifier;
         data.platform = Application.platform.ToString();
         data.duid = SystemInfo.deviceUniqueIdentifier;
@@ -87,9 +87,9 @@ public class UsageManager : MonoBehaviour
             data = JsonUtility.FromJson<CommonGameDataRequest>(replaced);
             // Only a negative stored id is replaced, so the first id the server returns is kept
             // for later runs.
-            if (this.GameId < 0)
+            if (GameId < 0)
             {
-                this.GameId = data.id;
+                GameId = data.id;
             }
         }
         else
