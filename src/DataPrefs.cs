@@ -11,7 +11,7 @@ public class DataPrefs : MonoBehaviour
 
 
 
-    private string[] strr =
+    private string[] localizationKeys =
     {
         "a_booskils_0_title",
         "a_booskils_1_title",
@@ -589,9 +589,9 @@ public class DataPrefs : MonoBehaviour
         "yellow_slime_title"
     };
 
-    public static void SaveJson(string key, string obj)
+    public static void SaveJson(string key, string json)
     {
-        PlayerPrefs.SetString(key, obj);
+        PlayerPrefs.SetString(key, json);
     }
 
     public static string LoadJson(string key)
@@ -650,7 +650,7 @@ public class DataPrefs : MonoBehaviour
     public void GenerateRandom()
     {
         List<int> prevNumbers = new List<int>();
-        string mystrr = string.Empty;
+        string randomNumbers = string.Empty;
         int curRands = 0;
         while (curRands < 150)
         {
@@ -664,10 +664,10 @@ public class DataPrefs : MonoBehaviour
             {
                 prevNumbers.Remove(prevNumbers[0]);
             }
-            mystrr += curRand + ", ";
+            randomNumbers += curRand + ", ";
             curRands++;
         }
-        Debug.Log(mystrr);
+        Debug.Log(randomNumbers);
     }
 
     [ContextMenu("ConverEString")]
@@ -697,17 +697,17 @@ public class DataPrefs : MonoBehaviour
         foreach (var str in moreStuff)
         {
             string myStr = string.Empty;
-            string slimeStr = "skill_";
-            string skillStr = "slime_";
+            string skillStr = "skill_";
+            string slimeStr = "slime_";
             
-            if (str.Contains(skillStr))
+            if (str.Contains(slimeStr))
             {
-                myStr = skillStr + str.Replace(skillStr, string.Empty);
+                myStr = slimeStr + str.Replace(slimeStr, string.Empty);
             }
             
-            if (myStr.Contains(slimeStr))
+            if (myStr.Contains(skillStr))
             {
-                myStr = slimeStr + myStr.Replace(slimeStr, string.Empty);
+                myStr = skillStr + myStr.Replace(skillStr, string.Empty);
             }
 
             myResult += myStr != string.Empty ? myStr : str;
@@ -725,7 +725,7 @@ public class DataPrefs : MonoBehaviour
     public void MakeStuffReadble()
     {
         string myResult = string.Empty;
-        foreach (var str in strr)
+        foreach (var str in localizationKeys)
         {
             for (int i = 0; i < 10; i++)
             {

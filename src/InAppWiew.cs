@@ -86,8 +86,8 @@ public class InAppWiew : MonoBehaviour
     public void ShowRevardedAds()
     {
         // Number of rubies shown in the popup text, substituted for the placeholder.
-        int j = 5;
-        PopUpManager.instance.CreateNewPopUp(false,I2.Loc.ScriptLocalization.Get("r/popup_watch_ads_for_rubies").Replace("znachenie", j.ToString()), I2.Loc.ScriptLocalization.Get("r/text_yes"), () =>
+        int rubiesAmount = 5;
+        PopUpManager.instance.CreateNewPopUp(false,I2.Loc.ScriptLocalization.Get("r/popup_watch_ads_for_rubies").Replace("znachenie", rubiesAmount.ToString()), I2.Loc.ScriptLocalization.Get("r/text_yes"), () =>
         {
             // The reward callback runs only if the ad finishes; skip or failure drops it.
             UnityAds.insatance.ShowRewardedAd(new Reward(FirstImp.instance.OnStartShowAdsThenPopUpMoreAdsCallback),"rewardedVideo");

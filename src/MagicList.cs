@@ -42,9 +42,9 @@ public class MagicList : MonoBehaviour {
 
     public MagicController GetNewController(ModelMagic model)
     {
-        MagicController go = GameObject.Instantiate(controller, transform);
-        go.Init(model);
-        return go;
+        MagicController magicController = GameObject.Instantiate(controller, transform);
+        magicController.Init(model);
+        return magicController;
     }
 	
 	void Update () {

@@ -158,8 +158,8 @@ public abstract class ModelWeapon : Model
             {
                 // Each step adds 5% of the running cost, or 1 while cost is 20 or less. With base
                 // 100 and Lvl 2: 100 -> 105 -> 110.
-                BigInteger incrFloat = Cost > 20 ? Cost / 20 : BigInt.Create(1);
-                Cost += incrFloat;
+                BigInteger increment = Cost > 20 ? Cost / 20 : BigInt.Create(1);
+                Cost += increment;
             }
 
             // Power grows by the same basePower on every level, so power = basePower * level

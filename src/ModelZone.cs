@@ -88,12 +88,12 @@ public class ModelZone : Model
     private ModelMonstor GetRandomMonstor()
     {
         int rand = UnityEngine.Random.Range(0, listOfModels.Count);
-        Monstor dm = listOfModels[rand];
+        Monstor monstor = listOfModels[rand];
         // -1 lets the view pick a skin; GetSameMonstor sets a fixed skin instead.
-        dm.SkinIndex = -1;
+        monstor.SkinIndex = -1;
 
         Debug.Log("GetRandomMonstor" + listOfModels[0].name);
-        currentMonstor = new ModelMonstor(rewardForEachMonstor, monstorsHp, dm);
+        currentMonstor = new ModelMonstor(rewardForEachMonstor, monstorsHp, monstor);
         return currentMonstor;
     }
 

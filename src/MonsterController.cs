@@ -34,15 +34,15 @@ public class MonsterController : MonoBehaviour
                 BigInteger money = ZonesList.instance.GetCurrentZone().currentMonstor.Reward.Money;
 
 
-                BigInteger temp = BigInt.Create(User.instance.MagicGoldenClicks);
+                BigInteger goldenClickReward = BigInt.Create(User.instance.MagicGoldenClicks);
 
-                // For rewards above 100, temp is multiplied by the reward / 100 using integer
-                // division, e.g. a reward of 250 doubles it.
+                // For rewards above 100, goldenClickReward is multiplied by the reward / 100 using
+                // integer division, e.g. a reward of 250 doubles it.
                 if (money > 100)
-                    temp *= money / 100;
+                    goldenClickReward *= money / 100;
 
-                new Reward(temp).Payout();
-                DropOutManager.instance.CreateCoins(temp, ZonesList.instance.GetCurrentZone().currentMonstor.View.transform.position);
+                new Reward(goldenClickReward).Payout();
+                DropOutManager.instance.CreateCoins(goldenClickReward, ZonesList.instance.GetCurrentZone().currentMonstor.View.transform.position);
             }
         }
     }

@@ -30,7 +30,7 @@ public class PopUp : MonoBehaviour
     public virtual void InitPopUp( bool freezeTime, string messageText, 
         string leftBtnText, UnityAction leftBtnDel,
         string rightBtnText, UnityAction rightBtnDel ,
-        bool hideCloseButton, Sprite imageToShow)
+        bool showCloseButton, Sprite imageToShow)
     {
         if (freezeTime)
         {
@@ -75,8 +75,8 @@ public class PopUp : MonoBehaviour
         }
 
         // A value of true shows and enables the close button, and false hides it.
-        closeButton.enabled = hideCloseButton;
-        closeButton.GetComponent<Image>().enabled = hideCloseButton;
+        closeButton.enabled = showCloseButton;
+        closeButton.GetComponent<Image>().enabled = showCloseButton;
 
         // With a null image the prefab's own sprite stays.
         if( imageToShow != null)

@@ -29,7 +29,7 @@ public class PopUpManager : MonoBehaviour {
     public void CreateNewPopUp(bool freezeTime, string messageText,
     string leftBtnText, UnityAction leftBtnDel,
     string rightBtnText, UnityAction rightBtnDel,
-    bool hideCloseButton, Sprite imageToShow)
+    bool showCloseButton, Sprite imageToShow)
     {
         // Parented under the manager, so popups share its canvas.
         var newPopUship = Instantiate(popUpPrfeab, this.transform);
@@ -38,7 +38,7 @@ public class PopUpManager : MonoBehaviour {
             messageText, 
             leftBtnText, leftBtnDel,
             rightBtnText, rightBtnDel,
-            hideCloseButton, imageToShow);
+            showCloseButton, imageToShow);
         newPopUship.name = "newPopUpushka";
         newPopUship.SetActive(true);
     }

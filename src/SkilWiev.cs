@@ -70,10 +70,10 @@ public class SkilWiev : MonoBehaviour {
 	public void CreateSlot(ModelSkill modelSkill)
 	{
 		GameObject go = GameObject.Instantiate(examleSlot.gameObject);
-		SkilSlotWiev temp = go.GetComponent<SkilSlotWiev>();
-		temp.Init(modelSkill);
+		SkilSlotWiev slot = go.GetComponent<SkilSlotWiev>();
+		slot.Init(modelSkill);
 		dynamicScroll.AddNewElement(go);
-		slots.Add(temp);
+		slots.Add(slot);
 
 	}
 

@@ -142,13 +142,13 @@ public class WiewLevels : MonoBehaviour {
             fakeDemageHp += add * Time.unscaledDeltaTime;
             float currenthealth = float.Parse(currentZone.currentMonstor.Hp.ToString());
 
-            float text = (currenthealth - fakeDemageHp);
+            float remainingHealth = (currenthealth - fakeDemageHp);
             // Once the accumulated fake damage covers the remaining health, the monster is killed
             // right away instead of waiting for the next tick.
-            if (text <= 0)
+            if (remainingHealth <= 0)
             {
                 currentZone.currentMonstor.ForceKill();
-                text = 0;
+                remainingHealth = 0;
             }
         }
                 
