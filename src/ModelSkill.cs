@@ -127,7 +127,6 @@ public class ModelSkill : Model
         LevelToActive = levelToActive;
         Price = BigInt.Create(CSVParser.EStringToBigIntergerString(priceString.ToLower()));
         RewardValue = reward;
-        RewardValue = reward;
         MoneyType = User.instance.Money;
         this.id = id;
         Load();

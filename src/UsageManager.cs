@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Text;
-using System.Collections.Generic;
 
 public class UsageManager : MonoBehaviour
 {
