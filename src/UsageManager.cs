@@ -95,5 +95,6 @@ public class UsageManager : MonoBehaviour
         {
             Debug.Log(www.error);
         }
+        www.Dispose();
     }
 }

@@ -160,10 +160,11 @@ namespace UnityEngine
     }
 
     /// <summary>A web request: a real HTTP POST of the given body, read by a coroutine that yields it.</summary>
-    public class WWW
+    public class WWW : IDisposable
     {
         static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
         readonly System.Threading.Tasks.Task<string> task;
+        HttpResponseMessage response;
         string failure;
 
         public WWW(string url, byte[] postData)
@@ -175,7 +176,7 @@ namespace UnityEngine
         {
             try
             {
-                HttpResponseMessage response = await client.PostAsync(url, new ByteArrayContent(postData));
+                response = await client.PostAsync(url, new ByteArrayContent(postData));
                 string body = await response.Content.ReadAsStringAsync();
                 if (!response.IsSuccessStatusCode) failure = (int)response.StatusCode + " " + response.ReasonPhrase;
                 return body;
@@ -190,6 +191,7 @@ namespace UnityEngine
         public bool isDone { get { return task.IsCompleted; } }
         public string error { get { return isDone ? failure : null; } }
         public string text { get { return isDone ? task.Result : string.Empty; } }
+        public void Dispose() { if (response != null) response.Dispose(); }
     }
 
     public class Collider : Component { }
