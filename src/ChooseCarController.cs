@@ -4,7 +4,7 @@ using System.Collections;
 public class ChooseCarController : MonoBehaviour {
 
 	public GameObject[] cars,banners;
-	int count;
+	int carIndex;
 	public Camera cam;
 	GameObject cameraPoiner;
 	public GameObject buttons;
@@ -22,8 +22,8 @@ public class ChooseCarController : MonoBehaviour {
 		loadingScreenBetweenLevels.SetActive(false);
 		cameraPoiner = new GameObject();
 		cameraPoiner.name = "cameraPointer";
-		// count starts at 0, so the first car is the initial camera target.
-		cameraPoiner.transform.position = cars[count].transform.position;
+		// carIndex starts at 0, so the first car is the initial camera target.
+		cameraPoiner.transform.position = cars[carIndex].transform.position;
 		buttons.SetActive(false);
 		Time.timeScale = 1;
 		RollingStuffFiveSec();
@@ -100,20 +100,20 @@ public class ChooseCarController : MonoBehaviour {
 
 	void GetNextCar(bool isNext){
 		if(isNext){
-			count++;
+			carIndex++;
 		}else{
-			count--;
+			carIndex--;
 		}
 
-		// Wraps count both ways, so index stays inside 0..cars.Length-1.
-		if(count > cars.Length-1)
+		// Wraps carIndex both ways, so index stays inside 0..cars.Length-1.
+		if(carIndex > cars.Length-1)
 		{
-			count = 0;
+			carIndex = 0;
 		}
 
-		if(count < 0)
+		if(carIndex < 0)
 		{
-			count = cars.Length-1;
+			carIndex = cars.Length-1;
 		}
 		MoveToCar();
 	}
@@ -124,16 +124,16 @@ public class ChooseCarController : MonoBehaviour {
 
 			// Any missing banner or "Trigger" child is swallowed so the camera move below still
 			// happens.
-			banners[count].transform.Find("Trigger").SendMessage("LoadBanner", SendMessageOptions.DontRequireReceiver);
+			banners[carIndex].transform.Find("Trigger").SendMessage("LoadBanner", SendMessageOptions.DontRequireReceiver);
 
 		}catch{
 
 		}
-		iTween.MoveTo(cameraPoiner,cars[count].transform.position,5);
+		iTween.MoveTo(cameraPoiner,cars[carIndex].transform.position,5);
 
 		// Each car needs a child named "CamPoint" followed by its 1-based index, e.g. car 0 uses
 		// "CamPoint1".
-		iTween.MoveTo(cam.gameObject,cars[count].transform.Find("CamPoint"+(count+1)).position,6);
+		iTween.MoveTo(cam.gameObject,cars[carIndex].transform.Find("CamPoint"+(carIndex+1)).position,6);
 
 
 	}
@@ -156,18 +156,18 @@ public class ChooseCarController : MonoBehaviour {
 
 		Destroy(buttons);
 
-		iTween.MoveTo(cam.gameObject,cars[count].transform.position+new Vector3(0,250f,0),15);
+		iTween.MoveTo(cam.gameObject,cars[carIndex].transform.position+new Vector3(0,250f,0),15);
 		
 		// The chosen index is saved before loading; scene names are 1-based, so car 0 loads
 		// "1scene".
-		PlayerPrefs.SetInt("CurrentCar",count);
+		PlayerPrefs.SetInt("CurrentCar",carIndex);
 
 		StartCoroutine(Timer(5,"LoadLevel"));
 	}
 
 	void LoadLevel(){
 		loadingScreenBetweenLevels.SetActive(true);
-		Application.LoadLevel((count+1)+"scene");
+		Application.LoadLevel((carIndex+1)+"scene");
 	}
 	
 

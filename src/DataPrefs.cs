@@ -355,7 +355,7 @@ public class DataPrefs : MonoBehaviour
 
 
 
-    private string[] moreStuff =
+    private string[] moreLocalizationKeys =
     {
         "black_rabbit_slime_skill_description_0",
         "black_rabbit_slime_skill_description_1",
@@ -694,7 +694,7 @@ public class DataPrefs : MonoBehaviour
     public void MakeStuffMoreReadble()
     {
         string myResult = string.Empty;
-        foreach (var str in moreStuff)
+        foreach (var str in moreLocalizationKeys)
         {
             string myStr = string.Empty;
             string skillStr = "skill_";

@@ -7,7 +7,7 @@ using UnityEngine.UI;
 /// </summary>
 public class ModelWeaponUnitClick : ModelWeapon
 {
-    public ModelWeaponUnitClick(string id, BigInteger cost, BigInteger baseCost, BigInteger basePower, int count, string itemName, string desc, ModelSkill[] skillsList)
+    public ModelWeaponUnitClick(string id, BigInteger cost, BigInteger baseCost, BigInteger basePower, int level, string itemName, string desc, ModelSkill[] skillsList)
     {
         // initial cost
         Cost = cost;
@@ -19,7 +19,7 @@ public class ModelWeaponUnitClick : ModelWeapon
         BasePower = basePower;
         Name = itemName;
 
-        Lvl = count;
+        Lvl = level;
         this.id = id;
         Description = desc;
         Power = new BigInteger();

@@ -4,13 +4,13 @@ using UnityEngine.UI;
 
 public class ModelWeaponUnitHero : ModelWeapon
 {
-    public ModelWeaponUnitHero(string id, BigInteger cost, BigInteger baseCost, BigInteger basePower, int count, string itemName, string desc, ModelSkill[] skillsList)
+    public ModelWeaponUnitHero(string id, BigInteger cost, BigInteger baseCost, BigInteger basePower, int level, string itemName, string desc, ModelSkill[] skillsList)
     {
         Cost = cost;
         BaseCost = cost;
         BasePower = basePower;
         Name = itemName;
-        Lvl = count;
+        Lvl = level;
         this.id = id;
         Description = desc;
         Power = new BigInteger();

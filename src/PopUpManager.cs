@@ -32,15 +32,15 @@ public class PopUpManager : MonoBehaviour {
     bool showCloseButton, Sprite imageToShow)
     {
         // Parented under the manager, so popups share its canvas.
-        var newPopUship = Instantiate(popUpPrfeab, this.transform);
-        newPopUship.GetComponent<PopUp>().InitPopUp( 
+        var newPopUp = Instantiate(popUpPrfeab, this.transform);
+        newPopUp.GetComponent<PopUp>().InitPopUp( 
             freezeTime, 
             messageText, 
             leftBtnText, leftBtnDel,
             rightBtnText, rightBtnDel,
             showCloseButton, imageToShow);
-        newPopUship.name = "newPopUpushka";
-        newPopUship.SetActive(true);
+        newPopUp.name = "newPopUpushka";
+        newPopUp.SetActive(true);
     }
 
     public void CreateNewPopUp( string messageText)
@@ -65,10 +65,10 @@ public class PopUpManager : MonoBehaviour {
             return;
         }
 
-        var newPopUship = Instantiate(alertPrfeab, this.transform);
-        newPopUship.GetComponent<PopUpAlert>().InitPopUp(messageText);
-        newPopUship.name = "newAlertuchka";
-        newPopUship.SetActive(true);
+        var newAlert = Instantiate(alertPrfeab, this.transform);
+        newAlert.GetComponent<PopUpAlert>().InitPopUp(messageText);
+        newAlert.name = "newAlertuchka";
+        newAlert.SetActive(true);
     }
 
     public void CreateNewNotification(string messageText)

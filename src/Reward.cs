@@ -54,7 +54,7 @@ public class Reward: Model
         string revardText = string.Empty;
         revardText += (Money != new BigInteger ()) ? Money + " " : string.Empty;
         revardText += (Gems != new BigInteger ()) ? Gems + " " : string.Empty;
-        revardText += ((int)magicToUnlock != 0) ? magicToUnlock + " " : string.Empty;
+        revardText += (magicToUnlock != MagicType.None) ? magicToUnlock + " " : string.Empty;
         revardText += (dps != 0) ? dps + " " : string.Empty;
         revardText += (dpc != 0) ? dpc + " " : string.Empty;
         revardText += (weaponPercentUpdate != 0) ? weaponPercentUpdate + " " : string.Empty;
@@ -124,14 +124,14 @@ public class Reward: Model
     /// </summary>
     public void Payout () {
         if (Money != new BigInteger ()) {
-            BigInteger percentHolder = BigInt.Create ();
+            BigInteger goldBonus = BigInt.Create ();
             if (User.instance.IncreseAllGoldFoundPersent > 0) {
                 // Multiplied before the integer division: 250 gold at 10% gives 25.
-                percentHolder = Money * User.instance.IncreseAllGoldFoundPersent / 100;
+                goldBonus = Money * User.instance.IncreseAllGoldFoundPersent / 100;
             }
             // Base money is multiplied by MagicDoubleMoneyScale but the percent bonus is not; a
             // scale of 0 leaves only the bonus.
-            User.instance.Money.Add(Money * User.instance.MagicDoubleMoneyScale + percentHolder);
+            User.instance.Money.Add(Money * User.instance.MagicDoubleMoneyScale + goldBonus);
         }
         if (Gems != new BigInteger ()) {
             User.instance.Gems.Add (Gems);
@@ -167,10 +167,9 @@ public class Reward: Model
 
             // The percent in hundredths, so fractions count: 0.5% of Dps adds Dps * 50 / 10000, and
             // 150% adds one and a half times Dps.
-            int count = (int)(IncreasingClickDemageOfTotalDpsInPercent * 100);
+            int hundredths = (int)(IncreasingClickDemageOfTotalDpsInPercent * 100);
 
-            BigInteger currentPercentage = (User.instance.Dps * count / 10000);
-            User.instance.DoubleDPCAmount += currentPercentage;
+            User.instance.DoubleDPCAmount += User.instance.Dps * hundredths / 10000;
         }
 
         if (IncreasingAllGoldFound > 0) {

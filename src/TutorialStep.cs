@@ -42,13 +42,13 @@ public class TutorialStep : MonoBehaviour
 
         // Top and Down use the rect width, Right and Left its height. For example, Right on a
         // 100x40 button starts 40 × 3 = 120 units to the right of the centre.
-        float width = ( ( (int)side % 2 ) == 0 ) ? rt.rect.width : rt.rect.height;
+        float size = (int)side % 2 == 0 ? rt.rect.width : rt.rect.height;
 
         Vector3 center = new Vector3(rt.rect.center.x,
           rt.rect.center.y,
           transform.parent.position.z);
 
-        transform.localPosition = center + offsets[(int)side] * width * 1.5f * 2;
+        transform.localPosition = center + offsets[(int)side] * size * 1.5f * 2;
 
         // Sets world rotation about z: Top 270, Right 180, Down 90, Left 0 degrees.
         transform.eulerAngles = Vector3.forward * rotations[(int)side];
@@ -57,7 +57,7 @@ public class TutorialStep : MonoBehaviour
         // Bobs between the start point and 0.6 of the size from the button's pivot, every 0.5 s.
         iTween.MoveTo(gameObject, iTween.Hash(
           "position",
-          offsets[(int)side] * width * 0.6f,
+          offsets[(int)side] * size * 0.6f,
           "looptype", iTween.LoopType.pingPong,
           "time", 0.5f, 
           "islocal", true,

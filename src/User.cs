@@ -121,17 +121,17 @@ public class User : Model
     public void AutoDemagePerUpdate (float delta) {
         if (delta != 0) {
             if (instance.Dps > 500) {
-                BigInteger decToHit = new BigInteger ();
+                BigInteger damageThisFrame = new BigInteger ();
                 try {
                     // 1/delta is truncated to whole frames per second: at delta 0.016 it is 62, so
                     // each frame deals Dps/62. A delta above 1 makes the divisor 0, caught below,
                     // and that frame deals nothing.
-                    decToHit = Dps/(int)(1/delta);
+                    damageThisFrame = Dps/(int)(1/delta);
                 } catch (System.DivideByZeroException) {
                     return;
                 }
                 
-                ZonesList.SetDamage (decToHit, Demage.PS);
+                ZonesList.SetDamage (damageThisFrame, Demage.PS);
                 autoDemageType = AutoDemageType.PerUpdate;
             } else {
                 autoDemageType = AutoDemageType.PerSecond;

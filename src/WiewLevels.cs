@@ -138,8 +138,8 @@ public class WiewLevels : MonoBehaviour {
 
             // Dps and Hp reach float through their string form, so very large values lose
             // precision.
-            float add = float.Parse(User.instance.Dps.ToString());
-            fakeDemageHp += add * Time.unscaledDeltaTime;
+            float dps = float.Parse(User.instance.Dps.ToString());
+            fakeDemageHp += dps * Time.unscaledDeltaTime;
             float currenthealth = float.Parse(currentZone.currentMonstor.Hp.ToString());
 
             float remainingHealth = (currenthealth - fakeDemageHp);

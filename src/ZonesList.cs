@@ -180,15 +180,15 @@ public class ZonesList : MonoBehaviour
     }
 
     /// <summary>
-    /// a is the level, counted from 1. Every fifth level is a boss level, so levels 5, 10 and 15
+    /// The level counts from 1. Every fifth level is a boss level, so levels 5, 10 and 15
     /// are bosses. The method appends to zones, so calling it a second time duplicates every zone.
     /// It reads instance.testList, so Awake must have set instance first.
     /// </summary>
     public List<ModelZone> GetZonesFromCSVString() {
-        for (int a = 1; a < zonesHp.Length + 1; a++) {
-            BigInteger hp = BigInt.Create(CSVParser.EStringToBigIntergerString(zonesHp[a - 1]));
-            BigInteger gold = BigInt.Create(CSVParser.EStringToBigIntergerString(zonesGold[a - 1]));
-            zones.Add(new ModelZone("zone" + a, a, hp, new Reward(gold), (a % 5 == 0), instance.testList, ModelZone.Locations.Forest));
+        for (int level = 1; level < zonesHp.Length + 1; level++) {
+            BigInteger hp = BigInt.Create(CSVParser.EStringToBigIntergerString(zonesHp[level - 1]));
+            BigInteger gold = BigInt.Create(CSVParser.EStringToBigIntergerString(zonesGold[level - 1]));
+            zones.Add(new ModelZone("zone" + level, level, hp, new Reward(gold), level % 5 == 0, instance.testList, ModelZone.Locations.Forest));
         }
         return zones;
     }
@@ -310,11 +310,11 @@ public class ZonesList : MonoBehaviour
             // Casts down up to 100 units from y = 22. If nothing is hit, the monster stays at y =
             // 22.
             if (Physics.Raycast(position, Vector3.down, out hit, 100f)) {
-                string name = hit.collider.gameObject.name.ToLower();
+                string colliderName = hit.collider.gameObject.name.ToLower();
 
                 // Collider names are lower-cased, so matching is case-insensitive and also catches
                 // names that only contain these words.
-                if (name.Contains("river") || name.Contains("water") || name.Contains("bush") || name.Contains("tree") || name.Contains("rockcliff")) {
+                if (colliderName.Contains("river") || colliderName.Contains("water") || colliderName.Contains("bush") || colliderName.Contains("tree") || colliderName.Contains("rockcliff")) {
                     continue;
                 }
                 // Raises the monster 1.2 units above the ground hit point.
@@ -386,10 +386,10 @@ public class ZonesList : MonoBehaviour
     }
 
     /// <summary>
-    /// index is the 1-based level, so level 1 is zones[0].
+    /// The level counts from 1, so level 1 is zones[0].
     /// </summary>
-    public ModelZone GetZoneByLevel(int index) {
-        return zones[index - 1];
+    public ModelZone GetZoneByLevel(int level) {
+        return zones[level - 1];
     }
 
     public ModelZone GetCurrentZone() {
