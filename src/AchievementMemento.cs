@@ -5,7 +5,7 @@ public class AchievementMemento : Model, IMementoAchievable
 {
     private string _amount;
 
-    public AchievementMemento() : base()
+    public AchievementMemento()
     {
     }
 

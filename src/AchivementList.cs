@@ -102,9 +102,7 @@ public class AchivementList
 
         // The block key "ab_gold" names this group; each tier's own key like "a_gold_0" is the
         // first argument to AchivementSimple.
-        AchivementBlock block = new AchivementBlock("ab_gold", list);
-
-        return block;
+        return new AchivementBlock("ab_gold", list);
     }
 
     /// <summary>
@@ -154,9 +152,7 @@ public class AchivementList
         list.Add(new AchivementSimple("a_goldcum_11", "a_goldcum_7_title", "a_goldcum_7_desc", BigInt.Create("1.000e74"), new Reward(BigInt.Create(0), BigInt.Create(25), 0, 0),
                       AchievementType.GoldCumulative));
 
-        AchivementBlock block = new AchivementBlock("ab_goldcum", list);
-
-        return block;
+        return new AchivementBlock("ab_goldcum", list);
     }
 
     /// <summary>
@@ -191,9 +187,7 @@ public class AchivementList
             "a_herolvlup_5_desc", BigInt.Create(50000), new Reward(BigInt.Create(0), BigInt.Create(25), 0, 0),
     AchievementType.LevelUpsWeapon));
 
-        AchivementBlock block = new AchivementBlock("ab_herolvlup", list);
-
-        return block;
+        return new AchivementBlock("ab_herolvlup", list);
     }
 
     /// <summary>
@@ -220,9 +214,7 @@ public class AchivementList
             "a_heroupgrade_3_desc", BigInt.Create(200), new Reward(BigInt.Create(0), BigInt.Create(25), 0, 0),
     AchievementType.UpgradesWeapon));
 
-        AchivementBlock block = new AchivementBlock("ab_heroupgr", list);
-
-        return block;
+        return new AchivementBlock("ab_heroupgr", list);
     }
 
     /// <summary>
@@ -272,9 +264,7 @@ public class AchivementList
             "a_dpsreach_9_desc", BigInt.Create("1.000e55"), new Reward(BigInt.Create(0), BigInt.Create(5), 0, 0),
                 AchievementType.DpsReach));
 
-        AchivementBlock block = new AchivementBlock("ab_dpsreach", list);
-
-        return block;
+        return new AchivementBlock("ab_dpsreach", list);
     }
 
     /// <summary>
@@ -305,9 +295,7 @@ public class AchivementList
             "a_clickspersec_3_desc", BigInt.Create(35), new Reward(BigInt.Create(0), BigInt.Create(5), 0, 0),
                 AchievementType.ClicksInOneSecond));
 
-        AchivementBlock block = new AchivementBlock("ab_clickspersec", list);
-
-        return block;
+        return new AchivementBlock("ab_clickspersec", list);
     }
 
     /// <summary>
@@ -338,9 +326,7 @@ public class AchivementList
             "a_clicktotoal_4_desc", BigInt.Create(250000), new Reward(BigInt.Create(0), BigInt.Create(5), 0, 0),
                 AchievementType.ClicksCumulative));
 
-        AchivementBlock block = new AchivementBlock("ab_clicktotoal", list);
-
-        return block;
+        return new AchivementBlock("ab_clicktotoal", list);
     }
 
     /// <summary>
@@ -378,9 +364,7 @@ public class AchivementList
             "a_zone_6_desc", BigInt.Create(160), new Reward(BigInt.Create(0), BigInt.Create(25), 0, 0),
                 AchievementType.BeatZone));
 
-        AchivementBlock block = new AchivementBlock("ab_zone", list);
-
-        return block;
+        return new AchivementBlock("ab_zone", list);
     }
 
     /// <summary>
@@ -406,8 +390,6 @@ public class AchivementList
             "a_booskils_3_desc", BigInt.Create(100000), new Reward(BigInt.Create(0), BigInt.Create(25), 0, 0),
                 AchievementType.BossKills));
 
-        AchivementBlock block = new AchivementBlock("ab_booskils", list);
-
-        return block;
+        return new AchivementBlock("ab_booskils", list);
     }
 }

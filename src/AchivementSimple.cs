@@ -37,7 +37,7 @@ public class AchivementSimple : Model
     /// <param name="seekingAmount">Value that must reach, to complete this task</param>
     /// <param name="reward">Forth complete a task</param>
     /// <param name="type">Value that must reach, to complete this task</param>
-    public AchivementSimple(string id, string name, string description, BigInteger seekingAmount, Reward reward, AchievementType type) : base()
+    public AchivementSimple(string id, string name, string description, BigInteger seekingAmount, Reward reward, AchievementType type)
     {
         this.id = id;
         this.seekingAmount = seekingAmount;

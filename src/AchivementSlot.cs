@@ -80,7 +80,7 @@ public class AchivementSlot : MonoBehaviour {
             }
             else
             {
-                progressBar.value = (percentage);
+                progressBar.value = percentage;
             }
 
         }

@@ -33,7 +33,7 @@ public class CameraMovement : MonoBehaviour {
             // When Dps exceeds two thirds of the zone's monster HP the camera jumps instantly.
             // Dividing before multiplying keeps the BigInteger value small but truncates, so HP 10
             // gives a threshold of 6.
-            if (User.instance.Dps > ((ZonesList.instance.GetCurrentZone().monstorsHp/(BigInteger)3)*(BigInteger)2))
+            if (User.instance.Dps > ((ZonesList.instance.GetCurrentZone().monstorsHp/3)*2))
             {
                 moveTime = 0;
 

@@ -43,8 +43,6 @@ public class Coin : MonoBehaviour {
                 moved = true;
                 Invoke("TweenAlpha", 0.5f);
                 textInstance.ShowText("+" + moneyAmount.ToString());
-
-                moved = true;
             }
         }
         else

@@ -684,7 +684,7 @@ public class DataPrefs : MonoBehaviour
         {
             estring = str;
             ConverEString();
-            myResult += ("Hoard kartinka=2" + result + "\n");
+            myResult += "Hoard kartinka=2" + result + "\n";
         }
         
         Debug.Log(myResult);
@@ -737,7 +737,7 @@ public class DataPrefs : MonoBehaviour
                 }
                 else if (i == 9)
                 {
-                    myResult += (str + System.Environment.NewLine);
+                    myResult += str + System.Environment.NewLine;
                 }
                 
                 Debug.Log(i);

@@ -166,7 +166,7 @@ public class ImageFactory : MonoBehaviour
 
     public Sprite GetImage(Images img)
     {
-        return sprites[((int)img)];
+        return sprites[(int)img];
     }
 
     public Sprite GetSkillImage(string skillId)
@@ -191,19 +191,19 @@ public class ImageFactory : MonoBehaviour
     {
         // Enum value plus 50, e.g. value 2 gives sprite 52; each enum's range must stay inside its
         // own block of sprites.
-        return skillSprites[((int)rubyPurchaseType + 50)];
+        return skillSprites[(int)rubyPurchaseType + 50];
     }
 
 
     public Sprite GetMagicImage(MagicType magicType)
     {
-        return skillSprites[((int)magicType + 54)];
+        return skillSprites[(int)magicType + 54];
     }
 
 
     public Sprite GetAchivemntImage(AchievementType achType)
     {
-        return skillSprites[((int)achType + 64)];
+        return skillSprites[(int)achType + 64];
     }
 
 

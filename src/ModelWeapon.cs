@@ -25,7 +25,7 @@ public abstract class ModelWeapon : Model
 
     public BigInteger baseCost = new BigInteger("10", 10);
 
-    protected ModelWeapon() : base()
+    protected ModelWeapon()
     {
     }
 

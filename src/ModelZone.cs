@@ -148,7 +148,7 @@ public class ModelZone : Model
         {
             if (bossLevel)
             {
-                if ((RemoteSettings.GetBool("showAdsAfterBossLevels")))
+                if (RemoteSettings.GetBool("showAdsAfterBossLevels"))
                 {
                     UnityAds.insatance.ShowRewardedAd(new Reward(FirstImp.instance.OnStartShowAdsThenPopUpMoreAdsCallback), "video");
                 }

@@ -23,7 +23,7 @@ public class PopUpManager : MonoBehaviour {
         // Hides the template's children, so each clone starts hidden until InitPopUp calls
         // ShowPopUp(true).
         pop = popUpPrfeab.GetComponent<PopUp>();
-        pop.GetComponent<PopUp>().ShowPopUp(false);
+        pop.ShowPopUp(false);
     }
 
     public void CreateNewPopUp(bool freezeTime, string messageText,
@@ -32,7 +32,7 @@ public class PopUpManager : MonoBehaviour {
     bool showCloseButton, Sprite imageToShow)
     {
         // Parented under the manager, so popups share its canvas.
-        var newPopUp = Instantiate(popUpPrfeab, this.transform);
+        var newPopUp = Instantiate(popUpPrfeab, transform);
         newPopUp.GetComponent<PopUp>().InitPopUp( 
             freezeTime, 
             messageText, 
@@ -65,7 +65,7 @@ public class PopUpManager : MonoBehaviour {
             return;
         }
 
-        var newAlert = Instantiate(alertPrfeab, this.transform);
+        var newAlert = Instantiate(alertPrfeab, transform);
         newAlert.GetComponent<PopUpAlert>().InitPopUp(messageText);
         newAlert.name = "newAlertuchka";
         newAlert.SetActive(true);
@@ -79,7 +79,7 @@ public class PopUpManager : MonoBehaviour {
 
     public void CreateNewNotification( string messageText, float fadeOutTime, float fadeOutDelay)
     {
-        var newNotification = Instantiate(notification, this.transform);
+        var newNotification = Instantiate(notification, transform);
         newNotification.GetComponent<PopUpAlert>().InitPopUp(messageText, fadeOutTime, fadeOutDelay);
         newNotification.name = "newNotification";
         newNotification.SetActive(true);

@@ -45,7 +45,7 @@ public class PopUpText : MonoBehaviour {
     {
         Debug.Log("fadeOut");
         fadeOut = true;
-        Color32 newColor = (Color32)(text.color);
+        Color32 newColor = text.color;
         newColor.a = 0;
         // The crossfade respects timeScale (ignoreTimeScale is false) and animates alpha only.
         text.CrossFadeColor(newColor, fadingOutTime, false, true);

@@ -102,13 +102,13 @@ public class SkilSlotWiev : MonoBehaviour
 
     public void UnsubsribeFromAllEvents()
     {
-        if (this.modelSkill != null)
+        if (modelSkill != null)
         {
-            this.modelSkill.OnNotEnoughMoney -= ShowErrorMoney;
-            this.modelSkill.OnLowLevel -= ShowErrorLvl;
-            this.modelSkill.OnAlreadyBought -= ShowErrorBoughtAlready;
-            this.modelSkill.OnValUpdate -= UpdateValues;
-            this.modelSkill.Slot = null;
+            modelSkill.OnNotEnoughMoney -= ShowErrorMoney;
+            modelSkill.OnLowLevel -= ShowErrorLvl;
+            modelSkill.OnAlreadyBought -= ShowErrorBoughtAlready;
+            modelSkill.OnValUpdate -= UpdateValues;
+            modelSkill.Slot = null;
             SkilWiev.instance.closeButton.onClick.RemoveListener(UnsubsribeFromAllEvents);
         }
     }

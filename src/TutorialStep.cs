@@ -25,7 +25,7 @@ public class TutorialStep : MonoBehaviour
               0
       };
 
-    public UnityEngine.UI.Button ButtonStowAt
+    public Button ButtonStowAt
     {
         get
         {

@@ -21,7 +21,7 @@ public class UnityAds : MonoBehaviour {
     }
     void Start()
     {
-        string theGameID=null;;
+        string theGameID=null;
 
         #if UNITY_ANDROID
          theGameID=androidGameId;

@@ -60,7 +60,7 @@ public class UsageManager : MonoBehaviour
         // Single quotes become double quotes before the text is encoded as UTF-8.
         json = json.Replace("'", "\"");
 
-        byte[] jsonToSend = new System.Text.UTF8Encoding().GetBytes(json);
+        byte[] jsonToSend = new UTF8Encoding().GetBytes(json);
 
         WWW request = new WWW(url, jsonToSend);
 

@@ -18,7 +18,7 @@ public class User : Model
 
     public User () {
         id = "userLocal";
-        achivementBlocks = (AchivementList.instance.GetStuff ());
+        achivementBlocks = AchivementList.instance.GetStuff ();
         // Load runs before the currency handlers are attached, so loading raises no OnValueUpdate
         // from them.
         Load ();

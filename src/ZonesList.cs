@@ -141,7 +141,7 @@ public class ZonesList : MonoBehaviour
         if (instance == null) {
             instance = this;
         } else {
-            this.enabled = false;
+            enabled = false;
         }
     }
 
